@@ -3,11 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
 using FarPoint.Win.Spread;
-using LogFile;
-using DBAccess;
 using TRE.Extensions;
-using INIFile;
-using PubSection;
 
 namespace TRIAL.WELLATRA.OrderPurchase
 {

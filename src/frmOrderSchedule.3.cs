@@ -665,8 +665,8 @@ namespace TRIAL.WELLATRA.OrderPurchase
 								fpsShow.ActiveSheet.SetActiveCell(j, 2);
 								getInfo();
 								SqlParameter[] arrSqlParameter;
-								clsDepositSetStoredParameter ps = new clsDepositSetStoredParameter();
-								arrSqlParameter = ps.setDepositSqlParameter(Convert.ToInt32(cboPurchaserCD.Text.ToString().Trim())
+								clsSetStoredParameter ps = new clsSetStoredParameter();
+								arrSqlParameter = ps.setSqlParameter(Convert.ToInt32(cboPurchaserCD.Text.ToString().Trim())
 															, Convert.ToInt32(m_strRegionCD), Convert.ToInt32(m_strCatalogue)
 															, Convert.ToInt32(m_strPriceList), Convert.ToInt32(m_strGroupCD)
 															, Convert.ToInt32(m_strDepCD), Convert.ToInt32(m_strDeliveryDestinationCD)

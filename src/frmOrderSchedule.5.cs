@@ -9,7 +9,6 @@ using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.Model;
 
 using TRIAL.WELLATRA.ClassLibrary;
-using TRIAL.WELLATRA.PublicSection;
 using TRIAL.WELLATRA.OrderPurchase;
 
 namespace TRIAL.WELLATRA.OrderPurchase

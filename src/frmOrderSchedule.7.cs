@@ -6,10 +6,6 @@ using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 using TRE.Extensions;
 using System.Data.SqlClient;
-using INIFile;
-using DBAccess;
-
-using LogFile;
 
 namespace TRIAL.WELLATRA.OrderPurchase
 {

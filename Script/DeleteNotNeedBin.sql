@@ -1,0 +1,1 @@
+DELETE FROM dbo.wrkOrderBook_Schedule WHERE TimesID = @TimesID

@@ -1,0 +1,1 @@
+SELECT DISTINCT DeliveryDestinationCD, ProcductLayer_1, ProcductLayer_2 FROM dbo.OrderBook_Schedule WHERE PurchaserCD = @supplier AND Schedulelevel = 9

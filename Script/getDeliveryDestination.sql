@@ -1,0 +1,1 @@
+SELECT [V_店舗CD], [V_店舗名] FROM dbo.VEOS_LEVELS_LOC ORDER BY [V_店舗CD]

@@ -1,0 +1,2 @@
+SELECT dbo.wrkOrderBook_Input.NumberOfTimes
+FROM dbo.wrkOrderBook_Input
