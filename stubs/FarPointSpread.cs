@@ -183,7 +183,6 @@ namespace FarPoint.Win.Spread
 			{
 				dataSource = value;
 				Values.Clear();
-				RowColors.Clear();
 				DataTable table = value as DataTable;
 				rowCount = table == null ? 0 : table.Rows.Count;
 				if (table != null)
@@ -225,15 +224,19 @@ namespace FarPoint.Win.Spread
 
 		internal void RemoveRow(int row)
 		{
-			Dictionary<long, object> moved = new Dictionary<long, object>();
+			Dictionary<long, object> values = new Dictionary<long, object>();
 			foreach (KeyValuePair<long, object> pair in Values)
 			{
 				int r = (int)(pair.Key >> 20);
-				if (r != row) moved[r > row ? pair.Key - (1L << 20) : pair.Key] = pair.Value;
+				if (r != row) values[r > row ? pair.Key - (1L << 20) : pair.Key] = pair.Value;
 			}
+			Dictionary<int, Color> colors = new Dictionary<int, Color>();
+			foreach (KeyValuePair<int, Color> pair in RowColors)
+				if (pair.Key != row) colors[pair.Key > row ? pair.Key - 1 : pair.Key] = pair.Value;
 			Values.Clear();
-			foreach (KeyValuePair<long, object> pair in moved) Values[pair.Key] = pair.Value;
 			RowColors.Clear();
+			foreach (KeyValuePair<long, object> pair in values) Values[pair.Key] = pair.Value;
+			foreach (KeyValuePair<int, Color> pair in colors) RowColors[pair.Key] = pair.Value;
 			rowCount--;
 			Changed();
 		}
