@@ -131,27 +131,25 @@ BEGIN
   END IF;
 END //
 
--- Gives every key of the level, and the header's key when it is complete for the level, the rows
--- of each order weekday and bin, so that the schedule grid shows them.
+-- Gives the key being edited (the header's key, when it is complete for the level) the rows of
+-- each order weekday and bin when it has none yet, so that the schedule grid shows it.
 CREATE OR REPLACE PROCEDURE sp_SetWorkNohinWeekday(IN Schedulelevel INT)
-BEGIN
-  INSERT IGNORE INTO wrkOrderBook_Schedule (PurchaserCD, Schedulelevel, RegionLayer_1, Catalogue, PriceList, ProcductLayer_1, ProcductLayer_2, DeliveryDestinationCD, WeekDay, TimesID)
-    SELECT i.PurchaserCD, Schedulelevel, fnOrderBookKey(Schedulelevel, 'region', i.RegionCD),
-      fnOrderBookKey(Schedulelevel, 'price', i.Catalogue), fnOrderBookKey(Schedulelevel, 'price', i.PriceList),
-      fnOrderBookKey(Schedulelevel, 'dept', i.GroupCD), fnOrderBookKey(Schedulelevel, 'dept', i.DepartmentCD),
-      fnOrderBookKey(Schedulelevel, 'store', i.DeliveryDestinationCD), w.n, b.n
-    FROM wrkOrderBook_Input i CROSS JOIN vwOrderBook_Number w CROSS JOIN vwOrderBook_Number b
-    WHERE Schedulelevel BETWEEN 0 AND 9 AND b.n <= i.NumberOfTimes
-      AND (fnOrderBookKey(Schedulelevel, 'region', i.RegionCD) > 0) = (Schedulelevel IN (1, 3, 5, 7))
-      AND (fnOrderBookKey(Schedulelevel, 'price', i.PriceList) > 0) = (Schedulelevel IN (2, 3, 6, 7))
-      AND (fnOrderBookKey(Schedulelevel, 'dept', i.DepartmentCD) > 0) = (Schedulelevel IN (4, 5, 6, 7, 9))
-      AND (fnOrderBookKey(Schedulelevel, 'store', i.DeliveryDestinationCD) > 0) = (Schedulelevel IN (8, 9));
-  INSERT IGNORE INTO wrkOrderBook_Schedule (PurchaserCD, Schedulelevel, RegionLayer_1, Catalogue, PriceList, ProcductLayer_1, ProcductLayer_2, DeliveryDestinationCD, WeekDay, TimesID)
-    SELECT DISTINCT s.PurchaserCD, s.Schedulelevel, s.RegionLayer_1, s.Catalogue, s.PriceList, s.ProcductLayer_1,
-      s.ProcductLayer_2, s.DeliveryDestinationCD, w.n, b.n
-    FROM wrkOrderBook_Schedule s CROSS JOIN wrkOrderBook_Input i CROSS JOIN vwOrderBook_Number w CROSS JOIN vwOrderBook_Number b
-    WHERE s.Schedulelevel = Schedulelevel AND b.n <= i.NumberOfTimes;
-END //
+  INSERT INTO wrkOrderBook_Schedule (PurchaserCD, Schedulelevel, RegionLayer_1, Catalogue, PriceList, ProcductLayer_1, ProcductLayer_2, DeliveryDestinationCD, WeekDay, TimesID)
+    SELECT k.PurchaserCD, Schedulelevel, k.RegionLayer_1, k.Catalogue, k.PriceList, k.ProcductLayer_1, k.ProcductLayer_2,
+      k.DeliveryDestinationCD, w.n, b.n
+    FROM (SELECT i.PurchaserCD, i.NumberOfTimes, fnOrderBookKey(Schedulelevel, 'region', i.RegionCD) AS RegionLayer_1,
+            fnOrderBookKey(Schedulelevel, 'price', i.Catalogue) AS Catalogue, fnOrderBookKey(Schedulelevel, 'price', i.PriceList) AS PriceList,
+            fnOrderBookKey(Schedulelevel, 'dept', i.GroupCD) AS ProcductLayer_1, fnOrderBookKey(Schedulelevel, 'dept', i.DepartmentCD) AS ProcductLayer_2,
+            fnOrderBookKey(Schedulelevel, 'store', i.DeliveryDestinationCD) AS DeliveryDestinationCD
+          FROM wrkOrderBook_Input i) k
+      CROSS JOIN vwOrderBook_Number w CROSS JOIN vwOrderBook_Number b
+    WHERE Schedulelevel BETWEEN 0 AND 9 AND b.n <= k.NumberOfTimes
+      AND (k.RegionLayer_1 > 0) = (Schedulelevel IN (1, 3, 5, 7)) AND (k.PriceList > 0) = (Schedulelevel IN (2, 3, 6, 7))
+      AND (k.ProcductLayer_2 > 0) = (Schedulelevel IN (4, 5, 6, 7, 9)) AND (k.DeliveryDestinationCD > 0) = (Schedulelevel IN (8, 9))
+      AND NOT EXISTS (SELECT 1 FROM wrkOrderBook_Schedule s WHERE s.Schedulelevel = Schedulelevel
+        AND s.RegionLayer_1 = k.RegionLayer_1 AND s.Catalogue = k.Catalogue AND s.PriceList = k.PriceList
+        AND s.ProcductLayer_1 = k.ProcductLayer_1 AND s.ProcductLayer_2 = k.ProcductLayer_2
+        AND s.DeliveryDestinationCD = k.DeliveryDestinationCD) //
 
 -- Registration: the vendor's registered tables are replaced by the work tables.
 CREATE OR REPLACE PROCEDURE sp_OrderSchedulesRegisterDel(IN PurchaserCD INT)

@@ -75,18 +75,26 @@ namespace TRE.Extensions
 			get { return base.Text; }
 			set
 			{
-				if (!selecting && table != null)
+				if (selecting || table == null)
 				{
-					int index = IndexOf(value);
-					if (index >= 0 || IsMatchRequired)
-					{
-						selecting = true;
-						try { SelectedIndex = index; }
-						finally { selecting = false; }
-						if (index >= 0) return;
-					}
+					base.Text = value;
+					return;
 				}
-				base.Text = value;
+				int index = IndexOf(value);
+				// Only a code of the list selects its row and raises SelectedIndexChanged; any other
+				// text clears the selection quietly.
+				selecting = true;
+				binding = index < 0;
+				try
+				{
+					if (index < 0) base.Text = value;
+					if (index >= 0 || IsMatchRequired) SelectedIndex = index;
+				}
+				finally
+				{
+					selecting = false;
+					binding = false;
+				}
 			}
 		}
 

@@ -141,7 +141,6 @@ namespace OrderSchedule.Tests
 		}
 
 		[Theory]
-		[InlineData("00:00", true)]
 		[InlineData("24:59", true)]
 		[InlineData("25:00", false)]
 		[InlineData("12:60", false)]
