@@ -5,4 +5,4 @@ cd "$(dirname "$0")"
 ./setup.sh
 [ -f bin/OrderSchedule.exe ] || dotnet build src -nologo -v q
 cd bin
-MONO_IOMAP=all exec mono OrderSchedule.exe "${1:-1}"
+MONO_IOMAP=all exec mono OrderSchedule.exe "$@"
