@@ -21,8 +21,11 @@ namespace TRE.Extensions
 			DrawMode = DrawMode.OwnerDrawFixed;
 		}
 
-		public int Cols { get; set; } = 1;
-		public int[] ColWidth { get; set; } = new int[0];
+		private int cols = 1;
+		private int[] colWidth = new int[0];
+
+		public int Cols { get { return cols; } set { cols = value; FitDropDown(); } }
+		public int[] ColWidth { get { return colWidth; } set { colWidth = value; FitDropDown(); } }
 		public string DataListDelimiter { get; set; }
 		public DataSourceView DataType { get; set; }
 		public bool HighlightAfterChanged { get; set; }
@@ -110,12 +113,17 @@ namespace TRE.Extensions
 			if (!binding) base.OnSelectedIndexChanged(e);
 		}
 
-		protected override void OnDropDown(EventArgs e)
+		private int ColumnWidth(int column)
+		{
+			return column < colWidth.Length && colWidth[column] > 0 ? colWidth[column] : 60;
+		}
+
+		/// <summary>The drop-down list is wide enough for the first Cols columns.</summary>
+		private void FitDropDown()
 		{
 			int width = 0;
-			for (int c = 0; c < Cols; c++) width += c < ColWidth.Length && ColWidth[c] > 0 ? ColWidth[c] : 60;
+			for (int c = 0; c < cols; c++) width += ColumnWidth(c);
 			DropDownWidth = Math.Max(Width, width);
-			base.OnDropDown(e);
 		}
 
 		protected override void OnDrawItem(DrawItemEventArgs e)
@@ -127,7 +135,7 @@ namespace TRE.Extensions
 				int x = e.Bounds.Left;
 				for (int c = 0; c < Math.Min(Cols, row.Table.Columns.Count); c++)
 				{
-					int width = c < ColWidth.Length && ColWidth[c] > 0 ? ColWidth[c] : 60;
+					int width = ColumnWidth(c);
 					TextRenderer.DrawText(e.Graphics, row[c].ToString(), e.Font,
 						new Rectangle(x, e.Bounds.Top, width, e.Bounds.Height), e.ForeColor, TextFormatFlags.Left);
 					x += width;
