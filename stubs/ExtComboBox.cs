@@ -13,7 +13,8 @@ namespace TRE.Extensions
 	public class ExtComboBox : ComboBox
 	{
 		private DataTable table;
-		private bool binding;
+		// Set while the list changes its selection without raising SelectedIndexChanged.
+		private bool quiet;
 		private bool selecting;
 
 		public ExtComboBox()
@@ -46,7 +47,7 @@ namespace TRE.Extensions
 			{
 				string code = base.Text.Trim();
 				table = value as DataTable;
-				binding = true;
+				quiet = true;
 				try
 				{
 					Items.Clear();
@@ -58,7 +59,7 @@ namespace TRE.Extensions
 				}
 				finally
 				{
-					binding = false;
+					quiet = false;
 				}
 			}
 		}
@@ -87,7 +88,7 @@ namespace TRE.Extensions
 				// Only a code of the list selects its row and raises SelectedIndexChanged; any other
 				// text clears the selection quietly.
 				selecting = true;
-				binding = index < 0;
+				quiet = index < 0;
 				try
 				{
 					if (index < 0) base.Text = value;
@@ -96,7 +97,7 @@ namespace TRE.Extensions
 				finally
 				{
 					selecting = false;
-					binding = false;
+					quiet = false;
 				}
 			}
 		}
@@ -110,7 +111,7 @@ namespace TRE.Extensions
 
 		protected override void OnSelectedIndexChanged(EventArgs e)
 		{
-			if (!binding) base.OnSelectedIndexChanged(e);
+			if (!quiet) base.OnSelectedIndexChanged(e);
 		}
 
 		private int ColumnWidth(int column)

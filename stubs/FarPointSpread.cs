@@ -219,7 +219,7 @@ namespace FarPoint.Win.Spread
 
 		internal void Changed()
 		{
-			if (Owner != null && Owner.Sheets.Count > 0 && Owner.ActiveSheet == this) Owner.RequestSync();
+			if (Owner != null && Owner.ActiveSheet == this) Owner.RequestSync();
 		}
 
 		internal void RemoveRow(int row)

@@ -18,14 +18,15 @@ namespace TRIAL.WELLATRA.ClassLibrary
 			foreach (string raw in File.ReadAllLines(Path.Combine(folder, fileName)))
 			{
 				string line = raw.Trim();
+				int equals = line.IndexOf('=');
 				if (line.StartsWith("[") && line.EndsWith("]"))
 				{
 					current = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
 					sections[line.Substring(1, line.Length - 2).Trim()] = current;
 				}
-				else if (current != null && line.IndexOf('=') > 0 && !line.StartsWith(";"))
+				else if (current != null && equals > 0 && !line.StartsWith(";"))
 				{
-					current[line.Substring(0, line.IndexOf('=')).Trim()] = line.Substring(line.IndexOf('=') + 1).Trim();
+					current[line.Substring(0, equals).Trim()] = line.Substring(equals + 1).Trim();
 				}
 			}
 		}
