@@ -36,7 +36,6 @@ namespace TRIAL.WELLATRA.OrderPurchase
 		private void btnClose_Click(object sender, System.EventArgs e)
 		{
 			this.Close();
-			WriteLog(false, "スケジュール画面閉じる", "");
 		}
 
 		/// <summary>
@@ -161,14 +160,14 @@ namespace TRIAL.WELLATRA.OrderPurchase
 		/// <param name="e"></param>
 		private void frmOrderSchedule_Closing(object sender, System.ComponentModel.CancelEventArgs e)
 		{
-			// Choosing Cancel keeps the form open. The close button writes its log after Close, so
-			// the log is written only if the close goes ahead.
+			// Choosing Cancel keeps the form open; the log is written only if the close goes ahead.
 			if (MessageBox.Show(strCancel, strLabel, MessageBoxButtons.OKCancel, MessageBoxIcon.Question)
 				== DialogResult.Cancel)
 			{
 				e.Cancel = true;
-				WriteLog(false, "スケジュール画面閉じる", "");
 			}
+			else
+				WriteLog(false, "スケジュール画面閉じる", "");
 		}
 
 		/// <summary>
@@ -573,17 +572,23 @@ namespace TRIAL.WELLATRA.OrderPurchase
 					INIFile inifile = new INIFile(Environment.CurrentDirectory, "setting.ini");
 					DBAccess dby_Order = new DBAccess(inifile, "dbOrder_TM");
 					dby_Order.Open();
-					if (strDeleteLog != "")
-						dby_Order.ExecuteSQL(strDeleteLog, TranType.TRANSACTION);
-					if (strUpdateLog != "")
-						dby_Order.ExecuteSQL(strUpdateLog, TranType.TRANSACTION);
-					//アルゴリズム                1.過去の発注スケジュールを削除する
-					arrSqlParameter = ps.setSqlParameter(Convert.ToInt32(cboPurchaserCD.Text.ToString().Trim()), "@PurchaserCD");
-					dby_Order.ExecuteStoredProcedure("sp_OrderSchedulesRegisterDel", arrSqlParameter, TranType.TRANSACTION);
-					dby_Order.ExecuteStoredProcedure("sp_OrderSchedulesRegisterReg", arrSqlParameter2, TranType.TRANSACTION);
-					if (strInsertLog != "")
-						dby_Order.ExecuteSQL(strInsertLog, TranType.TRANSACTION);
-					dby_Order.Close();
+					try
+					{
+						if (strDeleteLog != "")
+							dby_Order.ExecuteSQL(strDeleteLog, TranType.TRANSACTION);
+						if (strUpdateLog != "")
+							dby_Order.ExecuteSQL(strUpdateLog, TranType.TRANSACTION);
+						//アルゴリズム                1.過去の発注スケジュールを削除する
+						arrSqlParameter = ps.setSqlParameter(Convert.ToInt32(cboPurchaserCD.Text.ToString().Trim()), "@PurchaserCD");
+						dby_Order.ExecuteStoredProcedure("sp_OrderSchedulesRegisterDel", arrSqlParameter, TranType.TRANSACTION);
+						dby_Order.ExecuteStoredProcedure("sp_OrderSchedulesRegisterReg", arrSqlParameter2, TranType.TRANSACTION);
+						if (strInsertLog != "")
+							dby_Order.ExecuteSQL(strInsertLog, TranType.TRANSACTION);
+					}
+					finally
+					{
+						dby_Order.Close();
+					}
 					WriteLog(false, strLog, "");
 					WriteLog(false, "登録完了", "");
 					MessageBox.Show(strLoginedMess, "発注スケジュールを登録しました", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -631,6 +636,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
 					string strHinCD = fpsShow.ActiveSheet.Cells[i, 0].Text.ToString().Trim();
 					string strNounyusakiCD = fpsShow.ActiveSheet.Cells[i, 1].Text.ToString().Trim();
 					string strBacKind = fpsShow.ActiveSheet.Cells[i, 2].Text.ToString().Trim();
+					nBin = 0;
 					for (int j = 0; j < fpsShow.ActiveSheet.RowCount; j++)
 					{
 						if (fpsShow.ActiveSheet.Cells[j, 0].Text.ToString().Trim() == strHinCD &&
@@ -679,8 +685,14 @@ namespace TRIAL.WELLATRA.OrderPurchase
 								INIFile inifile = new INIFile(Environment.CurrentDirectory, "setting.ini");
 								DBAccess dby_Order = new DBAccess(inifile, "dbOrder_TM");
 								dby_Order.Open();
-								dby_Order.ExecuteStoredProcedure("sp_OrderSchedulesDelete", arrSqlParameter, TranType.TRANSACTION);
-								dby_Order.Close();
+								try
+								{
+									dby_Order.ExecuteStoredProcedure("sp_OrderSchedulesDelete", arrSqlParameter, TranType.TRANSACTION);
+								}
+								finally
+								{
+									dby_Order.Close();
+								}
 								nBin = 0;
 								bBool = true;
 								break;
@@ -724,8 +736,14 @@ namespace TRIAL.WELLATRA.OrderPurchase
 				strDelete = strDelete.Replace("@TimesID", nBin.ToString());
 				DBAccess dby_Order = new DBAccess(inifile, "dbOrder_TM");
 				dby_Order.Open();
-				dby_Order.ExecuteSQL(strDelete, TranType.TRANSACTION);
-				dby_Order.Close();
+				try
+				{
+					dby_Order.ExecuteSQL(strDelete, TranType.TRANSACTION);
+				}
+				finally
+				{
+					dby_Order.Close();
+				}
 			}
 			return bBool;
 		}

@@ -416,7 +416,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
                 
                 DataRow[] drInsCo=dtbSchedule.Select("Schedulelevel=1");
                 if (drInsCo.Length != 0)
-                    if (drr_1.Length == 0)
+                    if (ScheduleTable.Select("Schedulelevel=1").Length == 0)
                         strWhereIns = strWhereIns + strSchedule_1;
                     else
                     {
@@ -433,7 +433,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
                     }
                 DataRow[] drInsProd = dtbSchedule.Select("Schedulelevel=4");
                 if (drInsProd.Length != 0)
-                    if (drr_4.Length == 0)
+                    if (ScheduleTable.Select("Schedulelevel=4").Length == 0)
                         strWhereIns = strWhereIns + strSchedule_4;
                     else
                     {
@@ -452,7 +452,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
                     }
                 DataRow[] drInsCoProd = dtbSchedule.Select("Schedulelevel=5");
                 if (drInsCoProd.Length != 0)
-                    if (drr_5.Length == 0)
+                    if (ScheduleTable.Select("Schedulelevel=5").Length == 0)
                         strWhereIns = strWhereIns + strSchedule_5;
                     else
                     {
@@ -483,7 +483,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
                     }
                 DataRow[] drInsLoc = dtbSchedule.Select("Schedulelevel=8");
                 if (drInsLoc.Length != 0)
-                    if (drr_8.Length == 0)
+                    if (ScheduleTable.Select("Schedulelevel=8").Length == 0)
                         strWhereIns = strWhereIns + strSchedule_8;
                     else
                     {
@@ -500,7 +500,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
                     }
                 DataRow[] drInsLocProd = dtbSchedule.Select("Schedulelevel=9");
                 if (drInsLocProd.Length != 0)
-                    if (drr_9.Length == 0)
+                    if (ScheduleTable.Select("Schedulelevel=9").Length == 0)
                         strWhereIns = strWhereIns + strSchedule_9;
                     else
                     {

@@ -386,7 +386,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
                     // dtrs[0] is the maximum; rows with TimesID below 1 are excluded.
                     DataRow[] dtrs = dt.Select(strSelect, strOrderBy);
                     //彈出Combuox
-                    if (dt.Rows.Count == 0)
+                    if (dtrs.Length == 0)
                     {
                         // With no existing rows the collection count defaults to 1.
                         this.cboNumberOfTimes.Text = "1";

@@ -90,7 +90,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
 					strRegion =  "-1";
 				}
 				else
-					strRegion = txtRegionCD.Text.ToString().Trim();
+					strRegion = cboRegionCD.Text.ToString().Trim();
 
 				if (txtCatalogue.Text.ToString().Trim() == "")
 				{
@@ -256,7 +256,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
 				// path uses the level it was given.
 				intSchedulelevel = intTypeIndex;
 				//分類階層1
-				if (txtRegionCD.Text.ToString().Trim() == "")
+				if (cboRegionCD.Text.ToString().Trim() == "")
 				{
 					strRegionCD = "-1";
 				}
@@ -855,7 +855,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
 				}
 
 				bool bCheck = false;
-				// Any parse failure falls to the catch, which only clears the text box.
+				// Any parse failure falls to the catch, which shows it and clears the text box.
 				string strTemp = Convert.ToInt32(txtPurchaserCD.Text.Trim()).ToString().Trim();
 
 				foreach (DataRow dr in ds.Tables["OrderSchedulePurchaser"].Rows) 
@@ -882,7 +882,8 @@ namespace TRIAL.WELLATRA.OrderPurchase
 					cboPurchaserCD.Text = strTemp;
 					txtPurchaserCD.Text = strTemp;
 				}
-			}catch{
+			}catch(Exception ex){
+				MessageBox.Show(this, ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				txtPurchaserCD.Text = "";
 			}
 		}
@@ -983,10 +984,15 @@ namespace TRIAL.WELLATRA.OrderPurchase
 							DBAccess db = new DBAccess(iniFile, "dbOrder_TM");
 							db.Open();							
 
-							// 削除処理を行う
-							db.ExecuteStoredProcedure("sp_OrderSchedulesDelete", param, TranType.DATA_INFO);
-							
-							db.Close();
+							try
+							{
+								// 削除処理を行う
+								db.ExecuteStoredProcedure("sp_OrderSchedulesDelete", param, TranType.DATA_INFO);
+							}
+							finally
+							{
+								db.Close();
+							}
 
 							WriteLog(false,"削除完了","");
 

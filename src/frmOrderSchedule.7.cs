@@ -223,7 +223,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
 
                 //品番
                 case 8:
-                    for (introwIndex = 1; introwIndex < fpsShow.Sheets[0].Rows.Count; introwIndex++)
+                    for (introwIndex = 0; introwIndex < fpsShow.Sheets[0].Rows.Count; introwIndex++)
                     {
                         // Spread情報の値
                         strCamp = fpsShow.Sheets[0].Cells[introwIndex, 2].Text;
@@ -305,6 +305,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
                 // ShowDialog blocks, so the log entry and the re-initialisation run only after the
                 // reservation dialog is closed.
                 frmData.ShowDialog();
+                frmData.Dispose();
 
                 //ログ出力
                 WriteLog(false, "予約開始", "");

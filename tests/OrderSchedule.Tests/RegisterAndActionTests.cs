@@ -64,6 +64,50 @@ namespace OrderSchedule.Tests
 		}
 
 		[Fact]
+		public void AKeyEmptiedBeforeAnotherDoesNotDropTheOthersLaterBin()
+		{
+			PickVendor("1001");
+			PickWeekday(3);
+			ClickRow(ScheduleRows().FindIndex(r => r.StartsWith("関東|1|")));
+			Tick(1, 5, false);
+			LeaveWeekdayGrid();
+			Ui(() => Get<ComboBox>("cboNumberOfTimes").SelectedIndex = 2);
+			PickWeekday(5);
+			ClickRow(ScheduleRows().FindIndex(r => r.StartsWith("青果|1|")));
+			Tick(1, 7, false);
+			Tick(2, 7, true);
+			LeaveWeekdayGrid();
+			Answers.Enqueue(DialogResult.Yes);
+			Click("btnRegist");
+			Assert.Equal("4:0:0:5:2:0000001", Scalar(Registered + "1001 AND Schedulelevel = 4 AND Delivery_7 = 1"));
+		}
+
+		[Fact]
+		public void KeysRegisteredMeanwhileByAnotherBuyerLeaveTheInsertLogWhole()
+		{
+			Query("INSERT INTO OrderBook_Schedule (PurchaserCD, Schedulelevel, RegionLayer_1, ProcductLayer_1, ProcductLayer_2, WeekDay, TimesID, Delivery_2) VALUES (1001, 5, 1, 1, 11, 2, 1, 1)");
+			PickVendor("1001");
+			PickLevel(1);
+			Pick("cboRegionCD", "2");
+			PickWeekday(2);
+			Tick(1, 3, true);
+			LeaveWeekdayGrid();
+			PickLevel(5);
+			Pick("cboRegionCD", "2");
+			Pick("cboDepCD", "21");
+			PickWeekday(2);
+			Tick(1, 4, true);
+			LeaveWeekdayGrid();
+			Query("INSERT INTO OrderBook_Schedule (PurchaserCD, Schedulelevel, RegionLayer_1, ProcductLayer_1, ProcductLayer_2, WeekDay, TimesID, Delivery_2) VALUES "
+				+ "(1001, 1, 3, 0, 0, 2, 1, 1), (1001, 5, 3, 1, 12, 2, 1, 1)");
+			Answers.Enqueue(DialogResult.Yes);
+			Click("btnRegist");
+			Assert.Equal("1:2:0:0 INS, 1:3:0:0 DEL, 5:2:2:21 INS, 5:3:1:12 DEL",
+				Scalar("SELECT GROUP_CONCAT(CONCAT_WS(':', Schedulelevel, RegionLayer_1, ProcductLayer_1, ProcductLayer_2), ' ', Operation "
+					+ "ORDER BY Schedulelevel, RegionLayer_1 SEPARATOR ', ') FROM logOrderBook_Schedule WHERE Schedulelevel IN (1, 5)"));
+		}
+
+		[Fact]
 		public void ActionsNeedAVendor()
 		{
 			Click("btnRegist");

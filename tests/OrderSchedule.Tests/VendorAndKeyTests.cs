@@ -65,6 +65,20 @@ namespace OrderSchedule.Tests
 			Assert.Empty(Messages);
 		}
 
+		[Fact]
+		public void ARegionPickedInTheComboStaysTheKeyWhenItsCodeBoxIsCleared()
+		{
+			PickVendor("1001");
+			PickLevel(1);
+			Pick("cboRegionCD", "1");
+			Type("txtRegionCD", "", "txtRegionCD_Validated");
+			PickWeekday(3);
+			Assert.Equal(new[] { "1:木", "2:" }, WeekdayRows());
+			Tick(2, 2, true);
+			LeaveWeekdayGrid();
+			Assert.Equal("1", Scalar("SELECT Delivery_2 FROM wrkOrderBook_Schedule WHERE Schedulelevel = 1 AND RegionLayer_1 = 1 AND WeekDay = 3 AND TimesID = 2"));
+		}
+
 		[Theory]
 		[InlineData(2, "cboPriceList=102", "0 10 102 0 0 0", "特売売価")]
 		[InlineData(4, "cboDepCD=21", "0 0 0 2 21 0", "洗剤")]
