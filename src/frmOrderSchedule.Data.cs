@@ -158,7 +158,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
                 case 0:
                     //姓名
                     this.txtDeliveryDestinationNM.Text = strDestinationNM;
-                    funClorChange(0);
+                    funColorChange(0);
                     fpsShow.ActiveSheet.SetActiveCell(0, 2);
                     setLoginTypeEnableAndNull();
                     break;
@@ -408,7 +408,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
 
                 //更新Table「wrkOrderBook_Input」中的「取信時間を」的方法
 
-                funSetTime1();
+                funGetMaxNumberOfTimes();
 
 
                 //3.更新Table「wrkOrderBook_Input」中的採購に依存(代碼、姓名、EOS対象・区分、案内対応有無、頻度対応有無、頻度數)
@@ -809,12 +809,12 @@ namespace TRIAL.WELLATRA.OrderPurchase
 
         #endregion
         
-        #region funSetTime1 時間轉換1
+        #region funGetMaxNumberOfTimes 回数取得
         /// <summary>
         /// Reloads into the same "OrderScheduleNumberOfTimes" table name that funSetTime uses, so
         /// whichever runs later decides what that table holds.
         /// </summary>
-        private void funSetTime1()
+        private void funGetMaxNumberOfTimes()
         {
             DataTable dt;//取得資料
             String strSql ;

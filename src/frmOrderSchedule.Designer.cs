@@ -33,9 +33,9 @@ namespace TRIAL.WELLATRA.OrderPurchase
             this.chkAppointmentCorrespond = new System.Windows.Forms.CheckBox();
             this.labRegionNM = new System.Windows.Forms.Label();
             this.txtRegionNM = new System.Windows.Forms.TextBox();
-            this.LABPriceList = new System.Windows.Forms.Label();
+            this.labPriceList = new System.Windows.Forms.Label();
             this.txtPriceListNM = new System.Windows.Forms.TextBox();
-            this.laｂDeliveryDestinationNM = new System.Windows.Forms.Label();
+            this.labDeliveryDestinationNM = new System.Windows.Forms.Label();
             this.txtDeliveryDestinationNM = new System.Windows.Forms.TextBox();
             this.labDepNM = new System.Windows.Forms.Label();
             this.txtDepNM = new System.Windows.Forms.TextBox();
@@ -44,7 +44,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
             this.label1 = new System.Windows.Forms.Label();
             this.labNumber = new System.Windows.Forms.Label();
             this.labMail = new System.Windows.Forms.Label();
-            this.labTimeｓNo = new System.Windows.Forms.Label();
+            this.labTimesNo = new System.Windows.Forms.Label();
             this.txtTime = new System.Windows.Forms.TextBox();
             this.label2 = new System.Windows.Forms.Label();
             this.txtGetLetterTime = new System.Windows.Forms.TextBox();
@@ -83,7 +83,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
             this.fpnouhinnList = new FarPoint.Win.Spread.FpSpread();
             this.fpnouhinnList_Sheet1 = new FarPoint.Win.Spread.SheetView();
             this.label20 = new System.Windows.Forms.Label();
-            this.txtLoginType = new System.Windows.Forms.ListBox();
+            this.lstLoginType = new System.Windows.Forms.ListBox();
             this.cboPurchaserCD = new TRE.Extensions.ExtComboBox();
             this.cboRegionCD = new TRE.Extensions.ExtComboBox();
             this.cboPriceList = new TRE.Extensions.ExtComboBox();
@@ -203,14 +203,14 @@ namespace TRIAL.WELLATRA.OrderPurchase
             this.txtRegionNM.TabIndex = 0;
             this.txtRegionNM.Text = "";
             // 
-            // LABPriceList
+            // labPriceList
             // 
-            this.LABPriceList.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(128)));
-            this.LABPriceList.Location = new System.Drawing.Point(32, 228);
-            this.LABPriceList.Name = "LABPriceList";
-            this.LABPriceList.Size = new System.Drawing.Size(80, 16);
-            this.LABPriceList.TabIndex = 22;
-            this.LABPriceList.Text = "売価リスト";
+            this.labPriceList.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(128)));
+            this.labPriceList.Location = new System.Drawing.Point(32, 228);
+            this.labPriceList.Name = "labPriceList";
+            this.labPriceList.Size = new System.Drawing.Size(80, 16);
+            this.labPriceList.TabIndex = 22;
+            this.labPriceList.Text = "売価リスト";
             // 
             // txtPriceListNM
             // 
@@ -222,14 +222,14 @@ namespace TRIAL.WELLATRA.OrderPurchase
             this.txtPriceListNM.TabIndex = 0;
             this.txtPriceListNM.Text = "";
             // 
-            // laｂDeliveryDestinationNM
+            // labDeliveryDestinationNM
             // 
-            this.laｂDeliveryDestinationNM.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(128)));
-            this.laｂDeliveryDestinationNM.Location = new System.Drawing.Point(32, 258);
-            this.laｂDeliveryDestinationNM.Name = "laｂDeliveryDestinationNM";
-            this.laｂDeliveryDestinationNM.Size = new System.Drawing.Size(80, 16);
-            this.laｂDeliveryDestinationNM.TabIndex = 25;
-            this.laｂDeliveryDestinationNM.Text = "納品先";
+            this.labDeliveryDestinationNM.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(128)));
+            this.labDeliveryDestinationNM.Location = new System.Drawing.Point(32, 258);
+            this.labDeliveryDestinationNM.Name = "labDeliveryDestinationNM";
+            this.labDeliveryDestinationNM.Size = new System.Drawing.Size(80, 16);
+            this.labDeliveryDestinationNM.TabIndex = 25;
+            this.labDeliveryDestinationNM.Text = "納品先";
             // 
             // txtDeliveryDestinationNM
             // 
@@ -310,15 +310,15 @@ namespace TRIAL.WELLATRA.OrderPurchase
             this.labMail.TabIndex = 36;
             this.labMail.Text = "送  信";
             // 
-            // labTimeｓNo
+            // labTimesNo
             // 
-            this.labTimeｓNo.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(128)));
-            this.labTimeｓNo.Location = new System.Drawing.Point(616, 120);
-            this.labTimeｓNo.Name = "labTimeｓNo";
-            this.labTimeｓNo.Size = new System.Drawing.Size(40, 16);
-            this.labTimeｓNo.TabIndex = 38;
-            this.labTimeｓNo.Text = "回目";
-            this.labTimeｓNo.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.labTimesNo.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(128)));
+            this.labTimesNo.Location = new System.Drawing.Point(616, 120);
+            this.labTimesNo.Name = "labTimesNo";
+            this.labTimesNo.Size = new System.Drawing.Size(40, 16);
+            this.labTimesNo.TabIndex = 38;
+            this.labTimesNo.Text = "回目";
+            this.labTimesNo.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // txtTime
             // 
@@ -792,7 +792,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
                                                                                        this.fpnouhinnList_Sheet1});
             this.fpnouhinnList.Size = new System.Drawing.Size(208, 88);
             this.fpnouhinnList.TabIndex = 74;
-            this.fpnouhinnList.Leave += new System.EventHandler(this.fpnouhinnList_Click);
+            this.fpnouhinnList.Leave += new System.EventHandler(this.fpnouhinnList_Leave);
             // 
             // fpnouhinnList_Sheet1
             // 
@@ -852,17 +852,17 @@ namespace TRIAL.WELLATRA.OrderPurchase
             this.label20.TabIndex = 75;
             this.label20.Text = "納   品";
             // 
-            // txtLoginType
+            // lstLoginType
             // 
-            this.txtLoginType.Enabled = false;
-            this.txtLoginType.ItemHeight = 12;
-            this.txtLoginType.Location = new System.Drawing.Point(136, 104);
-            this.txtLoginType.Name = "txtLoginType";
-            this.txtLoginType.ScrollAlwaysVisible = true;
-            this.txtLoginType.Size = new System.Drawing.Size(120, 76);
-            this.txtLoginType.TabIndex = 3;
-            this.txtLoginType.Tag = "3";
-            this.txtLoginType.SelectedValueChanged += new System.EventHandler(this.txtLoginType_SelectedValueChanged);
+            this.lstLoginType.Enabled = false;
+            this.lstLoginType.ItemHeight = 12;
+            this.lstLoginType.Location = new System.Drawing.Point(136, 104);
+            this.lstLoginType.Name = "lstLoginType";
+            this.lstLoginType.ScrollAlwaysVisible = true;
+            this.lstLoginType.Size = new System.Drawing.Size(120, 76);
+            this.lstLoginType.TabIndex = 3;
+            this.lstLoginType.Tag = "3";
+            this.lstLoginType.SelectedValueChanged += new System.EventHandler(this.lstLoginType_SelectedValueChanged);
             // 
             // cboPurchaserCD
             // 
@@ -1228,7 +1228,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
             this.Controls.Add(this.txtEOSFAX);
             this.Controls.Add(this.labAppointmentCorrespond);
             this.Controls.Add(this.labTimesCorrespond);
-            this.Controls.Add(this.txtLoginType);
+            this.Controls.Add(this.lstLoginType);
             this.Controls.Add(this.label20);
             this.Controls.Add(this.fpnouhinnList);
             this.Controls.Add(this.label19);
@@ -1254,13 +1254,13 @@ namespace TRIAL.WELLATRA.OrderPurchase
             this.Controls.Add(this.label4);
             this.Controls.Add(this.lblUserName);
             this.Controls.Add(this.label2);
-            this.Controls.Add(this.labTimeｓNo);
+            this.Controls.Add(this.labTimesNo);
             this.Controls.Add(this.labMail);
             this.Controls.Add(this.labNumber);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.labDepNM);
-            this.Controls.Add(this.laｂDeliveryDestinationNM);
-            this.Controls.Add(this.LABPriceList);
+            this.Controls.Add(this.labDeliveryDestinationNM);
+            this.Controls.Add(this.labPriceList);
             this.Controls.Add(this.labRegionNM);
             this.Controls.Add(this.chkAppointmentCorrespond);
             this.Controls.Add(this.chkTimesCorrespond);

@@ -254,8 +254,8 @@ namespace TRIAL.WELLATRA.OrderPurchase
 						string strSelect = string.Empty;
 						strSelect = getstrSql(15);
 						ScheduleTable = getDataTable(strSelect, "OldSchedule");
-						txtLoginType.Enabled = true;
-						txtLoginType.SelectedIndex = 0;
+						lstLoginType.Enabled = true;
+						lstLoginType.SelectedIndex = 0;
 					}
 					else
 					{
@@ -278,13 +278,13 @@ namespace TRIAL.WELLATRA.OrderPurchase
 		/// </summary>
 		/// <param name="sender"></param>
 		/// <param name="e"></param>
-		private void txtLoginType_SelectedValueChanged(object sender, System.EventArgs e)
+		private void lstLoginType_SelectedValueChanged(object sender, System.EventArgs e)
 		{
 			try
 			{
 				string strLoginTypeCD = "";
 				int intIndex = 0;
-				strLoginTypeCD = txtLoginType.SelectedValue.ToString();//ログタイプCD
+				strLoginTypeCD = lstLoginType.SelectedValue.ToString();//ログタイプCD
 				intIndex = setLoginTypeIndex(strLoginTypeCD);
 				setLoginType(intIndex);	//モードをセットする
 				funOrderSelect();
@@ -316,7 +316,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
 				funSelectedLoginIndex(intIndex);
 				funOrderSelect();
 				fpspreadformat();
-				funMarchColorChange();
+				funMatchColorChange();
 			}
 			catch (Exception ex)
 			{
@@ -358,7 +358,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
 				funSelectedLoginIndex(intIndex);
 				funOrderSelect();
 				fpspreadformat();
-				funMarchColorChange();
+				funMatchColorChange();
 			}
 			catch (Exception ex)
 			{
@@ -384,7 +384,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
 				funSelectedLoginIndex(intIndex);
 				funOrderSelect();
 				fpspreadformat();
-				funMarchColorChange();
+				funMatchColorChange();
 			}
 			catch (Exception ex)
 			{
@@ -428,7 +428,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
 				funSelectedLoginIndex(intIndex);
 				funOrderSelect();
 				fpspreadformat();
-				funMarchColorChange();
+				funMatchColorChange();
 			}
 			catch (Exception ex)
 			{

@@ -30,7 +30,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
 			DataTable dt;
 			SqlParameter[] param;
 
-			clsSetStoredParameter stroredParameter = new clsSetStoredParameter();
+			clsSetStoredParameter storedParameter = new clsSetStoredParameter();
 
 			strPurchaserCD = cboPurchaserCD.Text.ToString().Trim();
 			
@@ -131,7 +131,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
 			
 
 			// The nine values and the nine parameter names are matched by position.
-			param = stroredParameter.setSqlParameter(intSchedulelevel.ToString(),
+			param = storedParameter.setSqlParameter(intSchedulelevel.ToString(),
 			                                         strPurchaserCD,
 			                                         intWeeksDay.ToString(),
 			                                         strRegion,
@@ -169,7 +169,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
 			for(int i =0; i< rowCnt ; i++)
 			{
 				// Column 0 holds TimesID and columns 1–7 hold Delivery_1 to Delivery_7.
-				// funUpdataSchedule reads the same columns back.
+				// funUpdateSchedule reads the same columns back.
 				fpnouhinnList.Sheets[0].Cells[i,0,i,0].Text = dtOrderSclData.Rows[i]["TimesID"].ToString();
 				fpnouhinnList.Sheets[0].Cells[i,1,i,1].Text = dtOrderSclData.Rows[i]["Delivery_1"].ToString();
 				fpnouhinnList.Sheets[0].Cells[i,2,i,2].Text = dtOrderSclData.Rows[i]["Delivery_2"].ToString();
@@ -184,7 +184,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
 		/// <summary>
 		/// スケジュールデータ更新
 		/// </summary>    
-		private void funUpdataSchedule(int intWeeksday, int intTypeIndex)
+		private void funUpdateSchedule(int intWeeksday, int intTypeIndex)
 		{						
 			int nRowCount; 
 			int intSchedulelevel = 0;
@@ -195,12 +195,12 @@ namespace TRIAL.WELLATRA.OrderPurchase
 			string strGroupCD = string.Empty;
 			string strDepCD = string.Empty;
 			string strDeliveryDestination = string.Empty;
-			string radio_1 = string.Empty;
+			string strDelivery = string.Empty;
 			string strPurchaserCD = string.Empty;
 			DataTable dt;
 			SqlParameter[] param;
 
-			clsSetStoredParameter stroredParameter = new clsSetStoredParameter();
+			clsSetStoredParameter storedParameter = new clsSetStoredParameter();
 
 			//回数
 			nRowCount = Convert.ToInt16(cboNumberOfTimes.Text.ToString().Trim());
@@ -314,12 +314,12 @@ namespace TRIAL.WELLATRA.OrderPurchase
 					// "93". The loop starts at j = 0, which is the TimesID column, so that column
 					// is also compared with "True".
 					if (fpnouhinnList.Sheets[0].Cells[i,j,i,j].Text.ToString().Trim() =="True")
-						radio_1 = j.ToString();
+						strDelivery = j.ToString();
 					else
-						radio_1 ="9"+ j.ToString();
+						strDelivery ="9"+ j.ToString();
 					// The eleven values and the eleven parameter names are matched by position, so
 					// both lists must keep the same order.
-					param = stroredParameter.setSqlParameter(intSchedulelevel.ToString(),
+					param = storedParameter.setSqlParameter(intSchedulelevel.ToString(),
 						strPurchaserCD,
 						intWeeksday.ToString(),
 						strRegionCD,
@@ -328,7 +328,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
 						strGroupCD,
 						strDepCD,
 						strDeliveryDestination,
-						radio_1,
+						strDelivery,
 						strTimes,
 						"@Schedulelevel",
 						"@PurchaserCD",
@@ -377,7 +377,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
 
 		}
 		/// <summary>
-		/// The weekday is recorded when focus leaves the button. fpnouhinnList_Click saves with
+		/// The weekday is recorded when focus leaves the button. fpnouhinnList_Leave saves with
 		/// this value, not with the current Checked state.
 		/// </summary>
 		private void rbtnOrderWeekday1_Leave(object sender, System.EventArgs e)
@@ -420,8 +420,8 @@ namespace TRIAL.WELLATRA.OrderPurchase
 			DataTable dt;
 			SqlParameter[] param;
 
-			clsSetStoredParameter stroredParameter = new clsSetStoredParameter();
-			param = stroredParameter.setSqlParameter(getTypeIndex(intLoginTypeIndex),
+			clsSetStoredParameter storedParameter = new clsSetStoredParameter();
+			param = storedParameter.setSqlParameter(getTypeIndex(intLoginTypeIndex),
 			                                         "@Schedulelevel"
 			                                         );
 
@@ -521,22 +521,22 @@ namespace TRIAL.WELLATRA.OrderPurchase
 			}
 		}
 
-		private void fpnouhinnList_Click(object sender, System.EventArgs e)
+		private void fpnouhinnList_Leave(object sender, System.EventArgs e)
 		{
 			// A click on an empty grid does nothing. Otherwise every click rewrites the whole
 			// schedule.
 			if(fpnouhinnList.Sheets[0].RowCount >= 1)
 			{
 				int intWeekDay;
-				int intTrianTypeIndex;
+				int intTypeIndex;
 
-				intTrianTypeIndex = getTypeIndex(intLoginTypeIndex);
+				intTypeIndex = getTypeIndex(intLoginTypeIndex);
 
 				// The chosen weekday goes through getTypeIndex before it is used as the save key.
 				intWeekDay = getTypeIndex(intChkWeekDay);
 
 				//スケジュールからキーを取得して、納品、入荷残高のデータを更新
-				funUpdataSchedule(intWeekDay,intTrianTypeIndex);
+				funUpdateSchedule(intWeekDay,intTypeIndex);
 				
 			}
 		}
@@ -566,16 +566,16 @@ namespace TRIAL.WELLATRA.OrderPurchase
         /// </summary>
         /// <param name="isErrLog">isErrLog</param>
         /// <param name="simpleMsg">simpleMsg</param>
-        /// <param name="DetialMsg">DetialMsg</param>
-        private void WriteLog(bool isErrLog, string simpleMsg, string DetialMsg)
+        /// <param name="DetailMsg">DetailMsg</param>
+        private void WriteLog(bool isErrLog, string simpleMsg, string DetailMsg)
         {
             #region Control.InvokeRequired Check
             // A call from another thread is handed to the UI thread with Invoke, so the log writer
             // is only used on the UI thread.
             if (this.InvokeRequired)
             {
-                WriteLogHander d = new WriteLogHander(WriteLog);
-                this.Invoke(d, new object[] { isErrLog, simpleMsg, DetialMsg });
+                WriteLogHandler d = new WriteLogHandler(WriteLog);
+                this.Invoke(d, new object[] { isErrLog, simpleMsg, DetailMsg });
             }
             else
             {
@@ -584,7 +584,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
                 logWriter.Open();
 
                 // Error entries carry a detail message. Normal entries log only the short message.
-                if (isErrLog) logWriter.PutLog(simpleMsg, DetialMsg);
+                if (isErrLog) logWriter.PutLog(simpleMsg, DetailMsg);
                 else logWriter.PutLog(isErrLog, simpleMsg);
 
                 logWriter.Close();
@@ -921,7 +921,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
 				// 納品先CDを取得する
 				string strMise = fpsShow.Sheets[0].Cells[selectRow,2].Text.ToString().Trim();
 
-				funClorChange(selectRow);
+				funColorChange(selectRow);
 				
 				// For a "全店" row only the confirmation and completion messages are shown. No
 				// delete procedure is called.
@@ -939,7 +939,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
 					{
 						SqlParameter[] param;
 
-						clsSetStoredParameter stroredParameter = new clsSetStoredParameter();				
+						clsSetStoredParameter storedParameter = new clsSetStoredParameter();				
 
 						// The purchaser is checked again after getInfo, before anything is
 						// deleted.
@@ -957,7 +957,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
 							// Every m_ code is converted to int here, and "-1" becomes -1, meaning
 							// no filter. getInfo must have set all of them first, or a value that
 							// is not numeric throws inside the try.
-							param = stroredParameter.setSqlParameter
+							param = storedParameter.setSqlParameter
 								(
 								Convert.ToInt32(cboPurchaserCD.Text.ToString().Trim()),
 								Convert.ToInt32(m_strRegionCD),
@@ -1003,7 +1003,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
 
 							// The login type selection goes back to its first entry after a
 							// delete.
-							txtLoginType.SelectedIndex = 0;
+							lstLoginType.SelectedIndex = 0;
 						}
 
 

@@ -727,8 +727,8 @@ namespace TRIAL.WELLATRA.OrderPurchase
             {
                 if (objectTable.Rows.Count > 0)
                 {
-                    txtLoginType.DataSource = objectTable;
-                    txtLoginType.ValueMember = "Name";
+                    lstLoginType.DataSource = objectTable;
+                    lstLoginType.ValueMember = "Name";
                 }
                 else
                 {

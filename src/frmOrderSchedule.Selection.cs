@@ -16,7 +16,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
         /// Matches the argument order of the WriteLog calls in this file: error flag, short
         /// message, detail text.
         /// </summary>
-        private delegate void WriteLogHander(bool isErrLog, string simpleMsg, string DetialMsg);
+        private delegate void WriteLogHandler(bool isErrLog, string simpleMsg, string DetailMsg);
         #endregion
 
         #region メソッド部
@@ -32,7 +32,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
                 int introwIndex = fpsShow.Sheets[0].ActiveRowIndex;
 
                 //選択行背景色は水色になります。
-                funClorChange(introwIndex);
+                funColorChange(introwIndex);
                 // The grid is recoloured on every click, but the schedule is reloaded only when a
                 // purchaser code has been entered.
                 if (this.txtPurchaserCD.Text.ToString() != string.Empty)
@@ -47,7 +47,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
                         string strPurchaser;
 
                         //発注先CD
-                        string strCamp;
+                        string strTarget;
 
                         // Any failure in the reload steps is logged and shown, not rethrown, so
                         // the form stays open.
@@ -56,9 +56,9 @@ namespace TRIAL.WELLATRA.OrderPurchase
                             strPurchaser = txtPurchaserCD.Text.ToString().Trim();
                             // Column 2 of the clicked row holds the code. If it or the purchaser
                             // code is blank after trimming, nothing is reloaded.
-                            strCamp = fpsShow.Sheets[0].Cells[introwIndex, 2].Text.ToString().Trim();
+                            strTarget = fpsShow.Sheets[0].Cells[introwIndex, 2].Text.ToString().Trim();
 
-                            if (strCamp != "" && strPurchaser != "")
+                            if (strTarget != "" && strPurchaser != "")
                             {
                                 //「取引先情報」Formから関連情報を取得
                                 getInfo();
@@ -90,7 +90,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
         /// 選択行指定処理
         /// </summary>
         /// <param name="introwIndex"></param>
-        private void funClorChange(int introwIndex)
+        private void funColorChange(int introwIndex)
         {
 
             //一時選択行は水色に変更
@@ -100,27 +100,26 @@ namespace TRIAL.WELLATRA.OrderPurchase
 
             // Every row is first reset to white, so at most one row is ever highlighted. The index
             // must be a row within the sheet.
-            fpsShow.Sheets[0].Rows[introwIndex].BackColor = Color.FromArgb(135, 206, 250);
+            fpsShow.Sheets[0].Rows[introwIndex].BackColor = Color.LightSkyBlue;
         }
 
         /// <summary>
         /// 選択行指定処理
         /// </summary>
         /// <param name="strText"></param>
-        private void CampInfor(string strText)
+        private void funTargetColorChange(string strText)
         {
             //行数
             for (int i = 0; i < fpsShow.Sheets[0].Rows.Count; i++)
             {
-                string strRowText = fpsShow.Sheets[0].Cells[i, 2].Text;
-                string strRowName = strRowText.ToString();
+                string strRowName = fpsShow.Sheets[0].Cells[i, 2].Text;
 
                 // Each match resets all rows before highlighting, so when several rows match, only
                 // the last one stays highlighted and active.
                 if (strText == strRowName)
                 {
                     //一時選択行は水色に変更
-                    funClorChange(i);
+                    funColorChange(i);
 
                     fpsShow.ActiveSheet.SetActiveCell(i, 2);
                 }
@@ -130,7 +129,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
         /// <summary>
         /// 検索条件に基づき、フォーカスを移動処理
         /// </summary>
-        private void funMarchColorChange()
+        private void funMatchColorChange()
         {
             int introwIndex = 0;
 
@@ -138,10 +137,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
             int intLoginType = getTypeIndex(intLoginTypeIndex);
 
             //Spread興エリアのＣＤ＋
-            string strCamp = string.Empty;
-
-            //Spread興エリアのＣＤ
-            string strCampCD = string.Empty;
+            string strTarget = string.Empty;
 
             //検品済み課題コード
             string strBumonCD = string.Empty;
@@ -150,10 +146,10 @@ namespace TRIAL.WELLATRA.OrderPurchase
             string strNouHinCD = string.Empty;
 
             //区切文字位置
-            int intIndexOf = 0;
+            int intSlashOf = 0;
 
             //区切文字位置
-            int intSerOf = 0;
+            int intColonOf = 0;
 
             //部署
             string strDepCD = this.txtDepNM.Text.Substring(this.txtDepNM.Text.IndexOf("/") + 1).ToString().Trim();
@@ -168,7 +164,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
                 //  納入先
                 case 0: // 検索情報==空白
                     // Without search criteria, the first row is highlighted.
-                    funClorChange(0);
+                    funColorChange(0);
                     break;
                 
                 
@@ -177,13 +173,13 @@ namespace TRIAL.WELLATRA.OrderPurchase
                 case 1:
 
                     //Spread興エリアの値
-                    CampInfor(strRegionNM);
+                    funTargetColorChange(strRegionNM);
                     break;
 
                 //課コード
                 case 4:
                     //Spread興エリアの値
-                    CampInfor(strDepCD);
+                    funTargetColorChange(strDepCD);
                     break;
 
                 //部コード
@@ -193,31 +189,31 @@ namespace TRIAL.WELLATRA.OrderPurchase
                     {
 
                         //Spread興エリアのＣＤ
-                        strCamp = fpsShow.Sheets[0].Cells[introwIndex, 2].Text;
+                        strTarget = fpsShow.Sheets[0].Cells[introwIndex, 2].Text;
 
                         //「ＣＤ＋名称」に区切文字位置確認
-                        intIndexOf = strCamp.IndexOf("/");
+                        intSlashOf = strTarget.IndexOf("/");
 
                         //区切文字は有
-                        if (intIndexOf > 0)
+                        if (intSlashOf > 0)
                         {
                             //取引先の名称あらかじめ取る
-                            strRegionNM = strCamp.Substring(strCamp.IndexOf("/") + 1).ToString().Trim();
+                            strRegionNM = strTarget.Substring(strTarget.IndexOf("/") + 1).ToString().Trim();
 
                             //取引先のＣＤあらかじめ取る
-                            strBumonCD = strCamp.Substring(0, strCamp.IndexOf("/")).ToString().Trim();
+                            strBumonCD = strTarget.Substring(0, strTarget.IndexOf("/")).ToString().Trim();
 
 
                             if (strBumonCD == strDepCD && this.txtRegionNM.Text == strRegionNM)
                             {
                                 //一時選択行は水色に変更
-                                funClorChange(introwIndex);
+                                funColorChange(introwIndex);
 
                                 //このセルを位置
                                 fpsShow.ActiveSheet.SetActiveCell(introwIndex, 2);
                             }
 
-                        }//end if (intIndexOf > 0)
+                        }//end if (intSlashOf > 0)
                     }
                     break;
 
@@ -226,25 +222,25 @@ namespace TRIAL.WELLATRA.OrderPurchase
                     for (introwIndex = 0; introwIndex < fpsShow.Sheets[0].Rows.Count; introwIndex++)
                     {
                         // Spread情報の値
-                        strCamp = fpsShow.Sheets[0].Cells[introwIndex, 2].Text;
+                        strTarget = fpsShow.Sheets[0].Cells[introwIndex, 2].Text;
 
                         //「ＣＤ＋名称」に区切文字位置確認
-                        intIndexOf = strCamp.IndexOf("/");
+                        intSlashOf = strTarget.IndexOf("/");
 
                         //「ＣＤ＋名称」に区切文字位置確認
-                        intSerOf = strCamp.IndexOf(":");
+                        intColonOf = strTarget.IndexOf(":");
 
                         //区切文字は有
-                        if (intSerOf > 0 && intIndexOf == -1)
+                        if (intColonOf > 0 && intSlashOf == -1)
                         {
                             //納入先ＣＤあらかじめ取る
-                            strNouHinCD = strCamp.Substring(0, intSerOf).ToString().Trim();
+                            strNouHinCD = strTarget.Substring(0, intColonOf).ToString().Trim();
 
                             //納入先ＣＤのチック
                             if (this.txtNouHinCD.Text == strNouHinCD)
                             {
                                 //一時選択行は水色に変更
-                                funClorChange(introwIndex);
+                                funColorChange(introwIndex);
 
                                 //このセルを位置
                                 fpsShow.ActiveSheet.SetActiveCell(introwIndex, 2);
@@ -258,28 +254,28 @@ namespace TRIAL.WELLATRA.OrderPurchase
                     for (introwIndex = 0; introwIndex < fpsShow.Sheets[0].Rows.Count; introwIndex++)
                     {
                         // Spread情報の値
-                        strCamp = fpsShow.Sheets[0].Cells[introwIndex, 2].Text;
+                        strTarget = fpsShow.Sheets[0].Cells[introwIndex, 2].Text;
 
                         //「ＣＤ＋名称」に区切文字位置確認
-                        intIndexOf = strCamp.IndexOf("/");
+                        intSlashOf = strTarget.IndexOf("/");
 
                         //「ＣＤ＋名称」に区切文字位置確認
-                        intSerOf = strCamp.IndexOf(":");
+                        intColonOf = strTarget.IndexOf(":");
 
                         //区切文字は有
-                        if (intIndexOf > 0 && intSerOf > 0)
+                        if (intSlashOf > 0 && intColonOf > 0)
                         {
                             //納入先ＣＤあらかじめ取る
-                            strNouHinCD = strCamp.Substring(0, intSerOf).ToString().Trim();
+                            strNouHinCD = strTarget.Substring(0, intColonOf).ToString().Trim();
 
                             //取引先の名称あらかじめ取る
-                            strRegionNM = strCamp.Substring(intIndexOf + 1).ToString().Trim();
+                            strRegionNM = strTarget.Substring(intSlashOf + 1).ToString().Trim();
 
                             //納入先ＣＤと発注先エリアのチック
                             if (strRegionNM == strDepCD && this.txtNouHinCD.Text == strNouHinCD)
                             {
                                 //一時選択行は水色に変更
-                                funClorChange(introwIndex);
+                                funColorChange(introwIndex);
 
                                 fpsShow.ActiveSheet.SetActiveCell(introwIndex, 2);
                             }
@@ -297,9 +293,6 @@ namespace TRIAL.WELLATRA.OrderPurchase
         {
             try
             {
-                //取引先情報
-                string strRegionCD = this.txtRegionCD.Text.ToString();
-
                 frmDepositOrderSchedule frmData = new frmDepositOrderSchedule(this.strUserRole);
 
                 // ShowDialog blocks, so the log entry and the re-initialisation run only after the
@@ -353,7 +346,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
             {
                 frmOrderScheduleIni();
 
-                txtLoginType.Enabled = false;
+                lstLoginType.Enabled = false;
                 
             }
         }

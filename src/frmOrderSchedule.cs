@@ -24,9 +24,9 @@ namespace TRIAL.WELLATRA.OrderPurchase
 
 		private System.Windows.Forms.TextBox txtRegionNM;
 
-		private System.Windows.Forms.Label LABPriceList;
+		private System.Windows.Forms.Label labPriceList;
 		private System.Windows.Forms.TextBox txtPriceListNM;
-		private System.Windows.Forms.Label laｂDeliveryDestinationNM;
+		private System.Windows.Forms.Label labDeliveryDestinationNM;
 
 		private System.Windows.Forms.TextBox txtDeliveryDestinationNM;
 
@@ -40,7 +40,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
 
 		private System.Windows.Forms.Label labMail;
 
-		private System.Windows.Forms.Label labTimeｓNo;
+		private System.Windows.Forms.Label labTimesNo;
 		private System.Windows.Forms.Label label2;
 		private System.Windows.Forms.Label label4;
 		private FarPoint.Win.Spread.FpSpread fpsShow;
@@ -83,7 +83,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
 
         private TRE.Extensions.ExtComboBox cboPurchaserCD;
         
-        private System.Windows.Forms.ListBox txtLoginType;
+        private System.Windows.Forms.ListBox lstLoginType;
 		
 		/// <summary>
 		/// Kept as a field so the schedule rows stay available across event handlers instead of
@@ -110,7 +110,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
 		/// </summary>
 		private DataSet ds=new DataSet();
 		/// <summary>
-		/// Starts at 0, the first-item index of the txtLoginType list box.
+		/// Starts at 0, the first-item index of the lstLoginType list box.
 		/// </summary>
 		private int intLoginTypeIndex=0;
 		/// <summary>

@@ -117,7 +117,7 @@ namespace OrderSchedule.Tests
 
 		protected void PickVendor(string code) { Pick("cboPurchaserCD", code); }
 
-		protected void PickLevel(int level) { Ui(() => Get<ListBox>("txtLoginType").SelectedIndex = level); }
+		protected void PickLevel(int level) { Ui(() => Get<ListBox>("lstLoginType").SelectedIndex = level); }
 
 		protected void Type(string textBox, string text, string handler)
 		{
@@ -139,7 +139,7 @@ namespace OrderSchedule.Tests
 			Ui(() => Get<FpSpread>("fpnouhinnList").Sheets[0].Cells[bin - 1, day].Value = on);
 		}
 
-		protected void LeaveWeekdayGrid() { Raise("fpnouhinnList_Click"); }
+		protected void LeaveWeekdayGrid() { Raise("fpnouhinnList_Leave"); }
 
 		/// <summary>Clicks a row of the schedule grid.</summary>
 		protected void ClickRow(int row)

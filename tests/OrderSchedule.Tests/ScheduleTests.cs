@@ -66,7 +66,7 @@ namespace OrderSchedule.Tests
 			int row = ScheduleRows().IndexOf("101:新宿店|1||||||月|");
 			PickWeekday(6);
 			ClickRow(row);
-			Assert.Equal(Color.FromArgb(135, 206, 250), Schedule.Rows[row].BackColor);
+			Assert.Equal(Color.LightSkyBlue, Schedule.Rows[row].BackColor);
 			Assert.Equal("101", Get<string>("m_strDeliveryDestinationCD"));
 			Assert.Equal(6, Get<int>("m_level"));
 			Assert.Equal(new[] { "1:月", "2:" }, WeekdayRows());

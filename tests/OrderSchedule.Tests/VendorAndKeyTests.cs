@@ -22,7 +22,7 @@ namespace OrderSchedule.Tests
 			Assert.Equal("2", Get<ComboBox>("cboNumberOfTimes").Text);
 			Assert.Equal(2, Get<ExtComboBox>("cboTimes").Items.Count);
 			Assert.Equal("09:00", Get<TextBox>("txtTime").Text);
-			Assert.True(Get<ListBox>("txtLoginType").Enabled);
+			Assert.True(Get<ListBox>("lstLoginType").Enabled);
 			Assert.Equal(new[] { "全店|1||火||木|||", "全店|2||水|||||", "関東|1|||木||||", "青果|1|||||土||", "101:新宿店|1||||||月|" }, ScheduleRows());
 			Assert.Equal(new[] { "1:", "2:" }, WeekdayRows());
 			Assert.Empty(Messages);
@@ -61,7 +61,7 @@ namespace OrderSchedule.Tests
 			Assert.Equal("1001 2 0 0 0 0 0", Header());
 			int row = ScheduleRows().FindLastIndex(r => r.StartsWith("関西|"));
 			Assert.Equal("関西|2|||||||", ScheduleRows()[row]);
-			Assert.Equal(Color.FromArgb(135, 206, 250), Schedule.Rows[row].BackColor);
+			Assert.Equal(Color.LightSkyBlue, Schedule.Rows[row].BackColor);
 			Assert.Empty(Messages);
 		}
 
