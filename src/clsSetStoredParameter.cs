@@ -201,31 +201,31 @@ namespace TRIAL.WELLATRA.OrderPurchase
             }
 
         /// <summary>
-        /// Every one of the nine parameters is typed VarChar, despite the int prefix on the value
+        /// Every one of the nine parameters is typed VarChar, like the string values passed as its
         /// arguments. This overload is chosen over the one above only because the first value is a
         /// string, so passing an int first selects the mixed Int and VarChar version instead.
         /// </summary>
-        public SqlParameter[] setSqlParameter(string intFirstParameterValue, String intSecParameterValue, String intThirdParameterValue, String intFourthParameterValue, String intFifthParameterValue, string intSixthParameterValue, string intSeventhParameterValue, string intEighthParameterValue, string intNinthParameterValue, string strFirstStoredparameter, String strSecStoredparameter, String strThirdStoredparameter, String strFourthStoredparameter, String strFifthStoredparameter, String strSixthStoredparameter, String strSeventhStoredparameter, String strEighthStoredparameter, String strNinthStoredparameter)
+        public SqlParameter[] setSqlParameter(string strFirstParameterValue, String strSecParameterValue, String strThirdParameterValue, String strFourthParameterValue, String strFifthParameterValue, string strSixthParameterValue, string strSeventhParameterValue, string strEighthParameterValue, string strNinthParameterValue, string strFirstStoredparameter, String strSecStoredparameter, String strThirdStoredparameter, String strFourthStoredparameter, String strFifthStoredparameter, String strSixthStoredparameter, String strSeventhStoredparameter, String strEighthStoredparameter, String strNinthStoredparameter)
             {
             SqlParameter[] objSqlParameter = new SqlParameter[9];
             objSqlParameter[0] = new SqlParameter(strFirstStoredparameter, SqlDbType.VarChar);
-            objSqlParameter[0].Value = intFirstParameterValue;
+            objSqlParameter[0].Value = strFirstParameterValue;
             objSqlParameter[1] = new SqlParameter(strSecStoredparameter, SqlDbType.VarChar);
-            objSqlParameter[1].Value = intSecParameterValue;
+            objSqlParameter[1].Value = strSecParameterValue;
             objSqlParameter[2] = new SqlParameter(strThirdStoredparameter, SqlDbType.VarChar);
-            objSqlParameter[2].Value = intThirdParameterValue;
+            objSqlParameter[2].Value = strThirdParameterValue;
             objSqlParameter[3] = new SqlParameter(strFourthStoredparameter, SqlDbType.VarChar);
-            objSqlParameter[3].Value = intFourthParameterValue;
+            objSqlParameter[3].Value = strFourthParameterValue;
             objSqlParameter[4] = new SqlParameter(strFifthStoredparameter, SqlDbType.VarChar);
-            objSqlParameter[4].Value = intFifthParameterValue;
+            objSqlParameter[4].Value = strFifthParameterValue;
             objSqlParameter[5] = new SqlParameter(strSixthStoredparameter, SqlDbType.VarChar);
-            objSqlParameter[5].Value = intSixthParameterValue;
+            objSqlParameter[5].Value = strSixthParameterValue;
             objSqlParameter[6] = new SqlParameter(strSeventhStoredparameter, SqlDbType.VarChar);
-            objSqlParameter[6].Value = intSeventhParameterValue;
+            objSqlParameter[6].Value = strSeventhParameterValue;
             objSqlParameter[7] = new SqlParameter(strEighthStoredparameter, SqlDbType.VarChar);
-            objSqlParameter[7].Value = intEighthParameterValue;
+            objSqlParameter[7].Value = strEighthParameterValue;
             objSqlParameter[8] = new SqlParameter(strNinthStoredparameter, SqlDbType.VarChar);
-            objSqlParameter[8].Value = intNinthParameterValue;
+            objSqlParameter[8].Value = strNinthParameterValue;
             return objSqlParameter;
             }
 
@@ -260,35 +260,34 @@ namespace TRIAL.WELLATRA.OrderPurchase
             }
 
         /// <summary>
-        /// Every one of the eleven parameters is typed VarChar, whatever its name says. The int
-        /// prefix on the value arguments is not a type here, so callers pass numbers as text and
+        /// Every one of the eleven parameters is typed VarChar, so callers pass numbers as text and
         /// the procedure must accept text for each slot.
         /// </summary>
-        public SqlParameter[] setSqlParameter(string intFirstParameterValue, String strSecParameterValue, string intThirdParameterValue, string intFourthParameterValue, string intFifthParameterValue, string intSixthParameterValue, string intSeventhParameterValue, string intEighthParameterValue, string intNinthParameterValue, string intTenthParameterValue, string intEleventhParameterValue, string strFirstStoredparameter, String strSecStoredparameter, String strThirdStoredparameter, String strFourthStoredparameter, String strFifthStoredparameter, String strSixthStoredparameter, String strSeventhStoredparameter, String strEighthStoredparameter, String strNinthStoredparameter, String strTenthStoredparameter, String strEleventhStoredparameter)
+        public SqlParameter[] setSqlParameter(string strFirstParameterValue, String strSecParameterValue, string strThirdParameterValue, string strFourthParameterValue, string strFifthParameterValue, string strSixthParameterValue, string strSeventhParameterValue, string strEighthParameterValue, string strNinthParameterValue, string strTenthParameterValue, string strEleventhParameterValue, string strFirstStoredparameter, String strSecStoredparameter, String strThirdStoredparameter, String strFourthStoredparameter, String strFifthStoredparameter, String strSixthStoredparameter, String strSeventhStoredparameter, String strEighthStoredparameter, String strNinthStoredparameter, String strTenthStoredparameter, String strEleventhStoredparameter)
             {
             SqlParameter[] objSqlParameter = new SqlParameter[11];
             objSqlParameter[0] = new SqlParameter(strFirstStoredparameter, SqlDbType.VarChar);
-            objSqlParameter[0].Value = intFirstParameterValue;
+            objSqlParameter[0].Value = strFirstParameterValue;
             objSqlParameter[1] = new SqlParameter(strSecStoredparameter, SqlDbType.VarChar);
             objSqlParameter[1].Value = strSecParameterValue;
             objSqlParameter[2] = new SqlParameter(strThirdStoredparameter, SqlDbType.VarChar);
-            objSqlParameter[2].Value = intThirdParameterValue;
+            objSqlParameter[2].Value = strThirdParameterValue;
             objSqlParameter[3] = new SqlParameter(strFourthStoredparameter, SqlDbType.VarChar);
-            objSqlParameter[3].Value = intFourthParameterValue;
+            objSqlParameter[3].Value = strFourthParameterValue;
             objSqlParameter[4] = new SqlParameter(strFifthStoredparameter, SqlDbType.VarChar);
-            objSqlParameter[4].Value = intFifthParameterValue;
+            objSqlParameter[4].Value = strFifthParameterValue;
             objSqlParameter[5] = new SqlParameter(strSixthStoredparameter, SqlDbType.VarChar);
-            objSqlParameter[5].Value = intSixthParameterValue;
+            objSqlParameter[5].Value = strSixthParameterValue;
             objSqlParameter[6] = new SqlParameter(strSeventhStoredparameter, SqlDbType.VarChar);
-            objSqlParameter[6].Value = intSeventhParameterValue;
+            objSqlParameter[6].Value = strSeventhParameterValue;
             objSqlParameter[7] = new SqlParameter(strEighthStoredparameter, SqlDbType.VarChar);
-            objSqlParameter[7].Value = intEighthParameterValue;
+            objSqlParameter[7].Value = strEighthParameterValue;
             objSqlParameter[8] = new SqlParameter(strNinthStoredparameter, SqlDbType.VarChar);
-            objSqlParameter[8].Value = intNinthParameterValue;
+            objSqlParameter[8].Value = strNinthParameterValue;
             objSqlParameter[9] = new SqlParameter(strTenthStoredparameter, SqlDbType.VarChar);
-            objSqlParameter[9].Value = intTenthParameterValue;
+            objSqlParameter[9].Value = strTenthParameterValue;
             objSqlParameter[10] = new SqlParameter(strEleventhStoredparameter, SqlDbType.VarChar);
-            objSqlParameter[10].Value = intEleventhParameterValue;
+            objSqlParameter[10].Value = strEleventhParameterValue;
             return objSqlParameter;
             }
     }
