@@ -157,12 +157,11 @@ namespace TRIAL.WELLATRA.OrderPurchase
 			// Windows フォーム デザイナ サポートに必要です。
 			//
 			InitializeComponent();
-			string path2 = Directory.GetCurrentDirectory();
 			// Log files go in a "Log" folder beside the parent of the process's current directory,
 			// not the executable's folder, so a shortcut or launcher that changes the working
 			// directory also moves the logs. At a drive root GetParent returns null and this line
 			// throws.
-			logWriter = new TRIAL.WELLATRA.ClassLibrary.LogFile(Directory.GetParent(path2).FullName + @"\Log");
+			logWriter = new TRIAL.WELLATRA.ClassLibrary.LogFile(Directory.GetParent(Directory.GetCurrentDirectory()).FullName + @"\Log");
 			
 			strUserRole = UserRole;
 		}
