@@ -597,7 +597,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
 		private void cboTimes_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
 			//'0'..'9' を処理する。
-			if ((e.KeyChar >= 48 && e.KeyChar <= 57) || e.KeyChar == 8 || e.KeyChar == 13)
+			if ((e.KeyChar >= '0' && e.KeyChar <= '9') || e.KeyChar == Convert.ToChar(Keys.Back) || e.KeyChar == Convert.ToChar(Keys.Enter))
 			{
 				e.Handled = false;
 			}
@@ -610,7 +610,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
 		private void txtDepCD_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{			//'0'..'9' を処理する。
 			// Enter is blocked as input, but the next check still moves focus to fpsShow.
-			if ((e.KeyChar >= 48 && e.KeyChar <= 57) || e.KeyChar == 8 )
+			if ((e.KeyChar >= '0' && e.KeyChar <= '9') || e.KeyChar == Convert.ToChar(Keys.Back) )
 			{
 				e.Handled = false;
 			}
@@ -620,7 +620,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
 			}
 
 			//エンター
-			if(e.KeyChar == 13)
+			if(e.KeyChar == Convert.ToChar(Keys.Enter))
 			{
 				fpsShow.Focus();
 			}
@@ -670,7 +670,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
 		private void txtNouHinCD_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
 			//'0'..'9' を処理する。
-			if ((e.KeyChar >= 48 && e.KeyChar <= 57) || e.KeyChar == 8 )
+			if ((e.KeyChar >= '0' && e.KeyChar <= '9') || e.KeyChar == Convert.ToChar(Keys.Back) )
 			{
 				e.Handled = false;
 			}
@@ -680,7 +680,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
 			}
 
 			//エンター
-			if(e.KeyChar == 13)
+			if(e.KeyChar == Convert.ToChar(Keys.Enter))
 			{
 				fpsShow.Focus();
 			}
@@ -723,7 +723,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
 		private void txtPriceList_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
 			//'0'..'9' を処理する。
-			if ((e.KeyChar >= 48 && e.KeyChar <= 57) || e.KeyChar == 8 )
+			if ((e.KeyChar >= '0' && e.KeyChar <= '9') || e.KeyChar == Convert.ToChar(Keys.Back) )
 			{
 				e.Handled = false;
 			}
@@ -733,7 +733,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
 			}
 
 			//エンター
-			if(e.KeyChar == 13)
+			if(e.KeyChar == Convert.ToChar(Keys.Enter))
 			{
 				fpsShow.Focus();
 			}
@@ -776,7 +776,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
 		private void txtRegionCD_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
 			//'0'..'9' を処理する。
-			if ((e.KeyChar >= 48 && e.KeyChar <= 57) || e.KeyChar == 8 )
+			if ((e.KeyChar >= '0' && e.KeyChar <= '9') || e.KeyChar == Convert.ToChar(Keys.Back) )
 			{
 				e.Handled = false;
 			}
@@ -786,7 +786,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
 			}
 
 			//エンター
-			if(e.KeyChar == 13)
+			if(e.KeyChar == Convert.ToChar(Keys.Enter))
 			{
 				fpsShow.Focus();
 			}
@@ -829,13 +829,13 @@ namespace TRIAL.WELLATRA.OrderPurchase
 		private void txtPurchaserCD_KeyPress(object sender, KeyPressEventArgs e)
 		{
 			//'0'..'9' を処理する。
-			if ((e.KeyChar >= 48 && e.KeyChar <= 57) || e.KeyChar == 8 )
+			if ((e.KeyChar >= '0' && e.KeyChar <= '9') || e.KeyChar == Convert.ToChar(Keys.Back) )
 				e.Handled = false;
 			else
 				e.Handled = true;
 
 			//エンター
-			if(e.KeyChar == 13)
+			if(e.KeyChar == Convert.ToChar(Keys.Enter))
 				fpsShow.Focus();
 		}
 

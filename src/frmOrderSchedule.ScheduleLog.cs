@@ -559,8 +559,8 @@ namespace TRIAL.WELLATRA.OrderPurchase
 		{
 			try
 			{
-				if((e.KeyChar>=48&&e.KeyChar<=57)||(e.KeyChar==58)||(e.KeyChar==8))e.Handled = false;
-				else if((e.KeyChar==(char)8)||(e.KeyChar==(char)13))
+				if((e.KeyChar>='0'&&e.KeyChar<='9')||(e.KeyChar==':')||(e.KeyChar==Convert.ToChar(Keys.Back)))e.Handled = false;
+				else if((e.KeyChar==Convert.ToChar(Keys.Back))||(e.KeyChar==Convert.ToChar(Keys.Enter)))
 				{	
 					if(cboTimes.Text.ToString().Trim()=="")return;
 					if(IsTimes(txtGetLetterTime.Text.ToString().Trim()))
