@@ -13,7 +13,6 @@ using TRIAL.WELLATRA.OrderPurchase;
 
 namespace TRIAL.WELLATRA.OrderPurchase
 {
-    //定聯い策定
     public partial class frmOrderSchedule : Form
     {
         #region getDataTable 查詢DataTable

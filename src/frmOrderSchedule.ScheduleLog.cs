@@ -12,9 +12,6 @@ using FarPoint.Win.Spread.Model;
 using TRIAL.WELLATRA.ClassLibrary;
 namespace TRIAL.WELLATRA.OrderPurchase
 {
-	/// <summary>
-	/// 【原子文件】発注日程表文件
-	/// </summary>
 	public partial class frmOrderSchedule : System.Windows.Forms.Form
 	{        
         private void GetScheduleLogCondition(string strPursCD)
