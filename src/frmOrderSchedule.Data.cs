@@ -119,7 +119,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
             try
             {
                 //取登入類別的Index
-                DataTable dt = getDataTable(strSql, "aaa");
+                DataTable dt = getDataTable(strSql, "OrderScheduleLoginTypeIndex");
 
                 // A null dt from a failed query throws here and is caught below, returning -1.
                 if (dt.Rows.Count != 0)

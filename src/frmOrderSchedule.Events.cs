@@ -47,12 +47,12 @@ namespace TRIAL.WELLATRA.OrderPurchase
 		{
 			try
 			{
-				ContextMenu menuCopyPast = new ContextMenu();
-				txtPurchaserCD.ContextMenu = menuCopyPast;
-				txtRegionCD.ContextMenu = menuCopyPast;
-				txtPriceList.ContextMenu = menuCopyPast;
-				txtNouHinCD.ContextMenu = menuCopyPast;
-				txtDepCD.ContextMenu = menuCopyPast;
+				ContextMenu menuCopyPaste = new ContextMenu();
+				txtPurchaserCD.ContextMenu = menuCopyPaste;
+				txtRegionCD.ContextMenu = menuCopyPaste;
+				txtPriceList.ContextMenu = menuCopyPaste;
+				txtNouHinCD.ContextMenu = menuCopyPaste;
+				txtDepCD.ContextMenu = menuCopyPaste;
 				// Role "2" gets a view-only screen: register, delete, stop and the reservation
 				// button are disabled.
 				if (strUserRole == "2")
@@ -67,11 +67,11 @@ namespace TRIAL.WELLATRA.OrderPurchase
 				txtPurchaserCD.Focus();
 				//ベンダー
 				string strSql = getstrSql(1);
-				string strSql3 = getstrSql(2);
+				string strLoginTypeSql = getstrSql(2);
 				// Vendors with EOS class 0 are sorted last.
 				strSql = strSql + "ORDER BY case  when [V_EOS区分]=0 then 9 else 1 end, MST_VENDOR.V_ベンダーCD,MST_VENDOR.V_ベンダー名カナ";
 				setExtComboBoxData(cboPurchaserCD, getDataTable(strSql, "OrderSchedulePurchaser"));
-				DataTable dt = getDataTable(strSql3, "OrderScheduleLoginType");
+				getDataTable(strLoginTypeSql, "OrderScheduleLoginType");
 				//スプレーッドの行を初期化
 				fpnouhinnList.Sheets[0].RowCount = 0;
 				fpspreadformat();
@@ -100,7 +100,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
 			try
 			{
 				WriteLog(false, "印刷開始", "");
-				frmOrderScheduleRPT f1 = new frmOrderScheduleRPT();
+				frmOrderScheduleRPT frmReport = new frmOrderScheduleRPT();
 				if (txtPurchaserCD.Text == string.Empty)
 				{
 					MessageBox.Show("データがないです", strLabel, MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -116,7 +116,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
 					Singleton.Instance.strPurchaserCD = cboPurchaserCD.Text.ToString().Trim();
 					Singleton.Instance.strPurchaserName = txtPurchaserNM.Text.ToString().Trim();
 					Singleton.Instance.strEOSClassification = txtEOSClassification.Text.ToString().Trim();
-					f1.ShowDialog(this);
+					frmReport.ShowDialog(this);
 					fpnouhinnList.Enabled = true;
 					WriteLog(false, "印刷完了", "");
 				}
@@ -609,7 +609,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
 		private void ScheduleIsNullDelete()
 		{
 			int nBin = 0;
-			bool bBool = true;
+			bool bEmpty = true;
 			nBin = Convert.ToInt32(cboNumberOfTimes.Text);
 			// Walks bins downward from the current count and stops at the first bin that still has
 			// any day filled in, so only trailing empty bins are removed; a filled bin 3 keeps
@@ -620,28 +620,28 @@ namespace TRIAL.WELLATRA.OrderPurchase
 				// The bin column holds a number as text, so matching compares against
 				// nBin.ToString(); a row whose bin cell is blank or non-numeric never matches any
 				// pass.
-				bBool=DeleteNotNeedBin(nBin);
+				bEmpty=DeleteNotNeedBin(nBin);
 				nBin--;
-			} while (nBin >= 1 && bBool != false);
+			} while (nBin >= 1 && bEmpty != false);
 			
 			nBin = 0;
-			bBool = true;
-			// Second pass: for each row with bin "1", counts every row sharing the same product,
-			// delivery destination and bin-kind key. If none of those rows has a day filled and
+			bEmpty = true;
+			// Second pass: for each row with bin "1", counts every row sharing the same level,
+			// level name and target, that is the same key. If none of those rows has a day filled and
 			// the count reaches the current number of times, that key's schedule is deleted.
 			for (int i = 0; i < fpsShow.ActiveSheet.RowCount; i++)
 			{
 				if (fpsShow.ActiveSheet.Cells[i, 3].Text.ToString().Trim() == "1")
 				{
-					string strHinCD = fpsShow.ActiveSheet.Cells[i, 0].Text.ToString().Trim();
-					string strNounyusakiCD = fpsShow.ActiveSheet.Cells[i, 1].Text.ToString().Trim();
-					string strBacKind = fpsShow.ActiveSheet.Cells[i, 2].Text.ToString().Trim();
+					string strLevel = fpsShow.ActiveSheet.Cells[i, 0].Text.ToString().Trim();
+					string strLevelNM = fpsShow.ActiveSheet.Cells[i, 1].Text.ToString().Trim();
+					string strTarget = fpsShow.ActiveSheet.Cells[i, 2].Text.ToString().Trim();
 					nBin = 0;
 					for (int j = 0; j < fpsShow.ActiveSheet.RowCount; j++)
 					{
-						if (fpsShow.ActiveSheet.Cells[j, 0].Text.ToString().Trim() == strHinCD &&
-							fpsShow.ActiveSheet.Cells[j, 1].Text.ToString().Trim() == strNounyusakiCD &&
-							fpsShow.ActiveSheet.Cells[j, 2].Text.ToString().Trim() == strBacKind)
+						if (fpsShow.ActiveSheet.Cells[j, 0].Text.ToString().Trim() == strLevel &&
+							fpsShow.ActiveSheet.Cells[j, 1].Text.ToString().Trim() == strLevelNM &&
+							fpsShow.ActiveSheet.Cells[j, 2].Text.ToString().Trim() == strTarget)
 						{
 							nBin++;
 							if (fpsShow.ActiveSheet.Cells[j, 4].Text.ToString().Trim() != "" ||
@@ -652,20 +652,20 @@ namespace TRIAL.WELLATRA.OrderPurchase
 								fpsShow.ActiveSheet.Cells[j, 9].Text.ToString().Trim() != "" ||
 								fpsShow.ActiveSheet.Cells[j, 10].Text.ToString().Trim() != "")
 							{
-								bBool = false;
+								bEmpty = false;
 							}
 							// One filled row anywhere in the group cancels the deletion for the
 							// whole key. The counter is reset so the next key starts from zero.
-							if (bBool == false)
+							if (bEmpty == false)
 							{
 								nBin = 0;
-								bBool = true;
+								bEmpty = true;
 								break;
 							}
 							// The delete fires only once the count equals the number of times, so
 							// every bin of the key must have been seen empty. If a key has fewer
 							// rows than the number of times, it is never deleted.
-							if (bBool == true && nBin == Convert.ToInt32(cboNumberOfTimes.Text))
+							if (bEmpty == true && nBin == Convert.ToInt32(cboNumberOfTimes.Text))
 							{
 								//削除
 								fpsShow.ActiveSheet.SetActiveCell(j, 2);
@@ -694,7 +694,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
 									dby_Order.Close();
 								}
 								nBin = 0;
-								bBool = true;
+								bEmpty = true;
 								break;
 							}
 						}
@@ -707,7 +707,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
 		{
 			// Returns true only when no row of this bin has any of the seven day columns (4 to 10)
 			// filled. A bin with no rows at all also counts as empty and is deleted.
-			bool bBool = true;
+			bool bEmpty = true;
 			for (int i = 0; i < fpsShow.ActiveSheet.RowCount; i++)
 			{
 				if (fpsShow.ActiveSheet.Cells[i, 3].Text.ToString().Trim() == nBin.ToString())
@@ -721,12 +721,12 @@ namespace TRIAL.WELLATRA.OrderPurchase
 						fpsShow.ActiveSheet.Cells[i, 9].Text.ToString().Trim() != "" ||
 						fpsShow.ActiveSheet.Cells[i, 10].Text.ToString().Trim() != "")
 					{
-						bBool = false;
+						bEmpty = false;
 						break;
 					}
 				}
 			}
-			if (bBool)
+			if (bEmpty)
 			{
 				INIFile inifile = new INIFile(Environment.CurrentDirectory, "setting.ini");
 				string strDelete = string.Empty;
@@ -745,7 +745,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
 					dby_Order.Close();
 				}
 			}
-			return bBool;
+			return bEmpty;
 		}
 		#endregion
 	}

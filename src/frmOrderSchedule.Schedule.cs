@@ -21,7 +21,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
 		private DataTable getOrderScheduleTable(int intSchedulelevel, int intWeeksDay)
 		{
 			string strRegion = string.Empty;
-			string strCataloguel = "-1";
+			string strCatalogue = "-1";
 			string strPriceList = "-1";
 			string strGroupCD = string.Empty;
 			string strDepCD = string.Empty;
@@ -72,7 +72,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
 						break;
 					default:
 						strRegion = "-1";
-						strCataloguel = "-1";
+						strCatalogue = "-1";
 						strPriceList = "-1";
 						strGroupCD = "-1";
 						strDepCD = "-1";
@@ -94,10 +94,10 @@ namespace TRIAL.WELLATRA.OrderPurchase
 
 				if (txtCatalogue.Text.ToString().Trim() == "")
 				{
-					strCataloguel = "-1";
+					strCatalogue = "-1";
 				}
 				else
-					strCataloguel = txtCatalogue.Text.ToString().Trim();
+					strCatalogue = txtCatalogue.Text.ToString().Trim();
 				
 				if (cboPriceList.Text.ToString().Trim() == "")
 				{
@@ -135,7 +135,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
 			                                         strPurchaserCD,
 			                                         intWeeksDay.ToString(),
 			                                         strRegion,
-			                                         strCataloguel,
+			                                         strCatalogue,
 			                                         strPriceList,
 			                                         strGroupCD,
 			                                         strDepCD,
@@ -190,7 +190,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
 			int intSchedulelevel = 0;
 			string strTimes = string.Empty;
 			string strRegionCD = string.Empty;
-			string strCataloguel = string.Empty;
+			string strCatalogue = string.Empty;
 			string strPriceList = string.Empty;
 			string strGroupCD = string.Empty;
 			string strDepCD = string.Empty;
@@ -242,7 +242,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
 						break;
 					default:
 						strRegionCD = "-1";
-						strCataloguel = "-1";
+						strCatalogue = "-1";
 						strPriceList = "-1";
 						strGroupCD = "-1";
 						strDepCD = "-1";
@@ -265,10 +265,10 @@ namespace TRIAL.WELLATRA.OrderPurchase
 				//カタログCD
 				if (txtCatalogue.Text.ToString().Trim() == "")
 				{
-					strCataloguel = "-1";
+					strCatalogue = "-1";
 				}
 				else
-					strCataloguel = txtCatalogue.Text.ToString().Trim();
+					strCatalogue = txtCatalogue.Text.ToString().Trim();
 				//売画リストCD
 				if (cboPriceList.Text.ToString().Trim() == "")
 				{
@@ -323,7 +323,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
 						strPurchaserCD,
 						intWeeksday.ToString(),
 						strRegionCD,
-						strCataloguel,
+						strCatalogue,
 						strPriceList,
 						strGroupCD,
 						strDepCD,

@@ -35,18 +35,17 @@ namespace TRIAL.WELLATRA.OrderPurchase
             strSqlWriteLog = strSqlWriteLog.Replace("@supplier", strPursCD);
             
 
-            string strPurchaseLevel = "";
-            strPurchaseLevel = getstrSql(26);
-            string strSchedule_0 = strPurchaseLevel.Replace("@schedlevel", "0");
-            string strSchedule_1 = strPurchaseLevel.Replace("@schedlevel", "1");
-            string strSchedule_2 = strPurchaseLevel.Replace("@schedlevel", "2");
-            string strSchedule_3 = strPurchaseLevel.Replace("@schedlevel", "3");
-            string strSchedule_4 = strPurchaseLevel.Replace("@schedlevel", "4");
-            string strSchedule_5 = strPurchaseLevel.Replace("@schedlevel", "5");
-            string strSchedule_6 = strPurchaseLevel.Replace("@schedlevel", "6");
-            string strSchedule_7 = strPurchaseLevel.Replace("@schedlevel", "7");
-            string strSchedule_8 = strPurchaseLevel.Replace("@schedlevel", "8");
-            string strSchedule_9 = strPurchaseLevel.Replace("@schedlevel", "9");
+            string strLogCondition = getstrSql(26);
+            string strSchedule_0 = strLogCondition.Replace("@schedlevel", "0");
+            string strSchedule_1 = strLogCondition.Replace("@schedlevel", "1");
+            string strSchedule_2 = strLogCondition.Replace("@schedlevel", "2");
+            string strSchedule_3 = strLogCondition.Replace("@schedlevel", "3");
+            string strSchedule_4 = strLogCondition.Replace("@schedlevel", "4");
+            string strSchedule_5 = strLogCondition.Replace("@schedlevel", "5");
+            string strSchedule_6 = strLogCondition.Replace("@schedlevel", "6");
+            string strSchedule_7 = strLogCondition.Replace("@schedlevel", "7");
+            string strSchedule_8 = strLogCondition.Replace("@schedlevel", "8");
+            string strSchedule_9 = strLogCondition.Replace("@schedlevel", "9");
 
             strSchedule_0 = strSchedule_0.Replace("--@loc", "");
             strSchedule_0 = strSchedule_0.Replace("@location", "0");
