@@ -402,7 +402,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
                     , Convert.ToInt32(this.labTimesCorrespond.Text.ToString().Trim()), Convert.ToInt32(this.cboNumberOfTimes.Text.ToString().Trim())
                     ,"@PurchaserCD", "@PurchaserName", "@EOSClassification", "@AppointmentCorrespond", "@TimesCorrespond", "@NumberOfTimes");
                 //設定Stored到
-                dt = getRunStoredTable("sp_OrdSchedsPurchChanNameUpd", prms, "OrdSchedsPurchChanNameUpd");
+                getRunStoredTable("sp_OrdSchedsPurchChanNameUpd", prms, "OrdSchedsPurchChanNameUpd");
 
 
                 //更新Table「wrkOrderBook_Input」中的「取信時間を」的方法
@@ -431,7 +431,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
                     , "@NumberOfTimes");
                 // Runs last so it uses the count left in cboNumberOfTimes after the combo reload
                 // above.
-                dt = getRunStoredTable("sp_OrderSchedulesUpdateNumberOfTimes", prms, "NumberOfTimes");
+                getRunStoredTable("sp_OrderSchedulesUpdateNumberOfTimes", prms, "NumberOfTimes");
             }
             catch (Exception err)
             {
@@ -449,7 +449,6 @@ namespace TRIAL.WELLATRA.OrderPurchase
         private void funTimesChanges()
         {
 
-            DataTable dt;//取得資料
             SqlParameter[] prms = null; //sp的參數集合
             clsSetStoredParameter clsSet = new clsSetStoredParameter();
   
@@ -459,7 +458,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
             prms = clsSet.setSqlParameter(Convert.ToInt32(cboTimes.Text.ToString().Trim())
                , this.txtTime.Text.ToString().Trim()
                , "@Times", "@GetLetterTime");
-            dt = getRunStoredTable("sp_OrderSchedulesUpdateTimes", prms, "OrdSchedsPurchUpdateTimes");
+            getRunStoredTable("sp_OrderSchedulesUpdateTimes", prms, "OrdSchedsPurchUpdateTimes");
 
 
         }
@@ -592,7 +591,6 @@ namespace TRIAL.WELLATRA.OrderPurchase
         /// <sumary>採購者情報基本(繼續)重地域的方法
         private void funRegionChanges()
         {
-            DataTable dt;//取得資料
             SqlParameter[] prms = null; //sp的參數集合
             clsSetStoredParameter clsSet = new clsSetStoredParameter();
             //***更改Table中的地域
@@ -602,7 +600,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
                 , Convert.ToInt32(this.cboNumberOfTimes.Text.ToString().Trim())
                 , "@PurchaserCD", "@PurchaserName", "@EOSClassification", "@AppointmentCorrespond", "@TimesCorrespond", "@RegionCD", "@NumberOfTimes");
             //設定Stored到
-            dt = getRunStoredTable("sp_OrderSchedulesUpdateRegion", prms, "OrdSchedsPurchRegion");
+            getRunStoredTable("sp_OrderSchedulesUpdateRegion", prms, "OrdSchedsPurchRegion");
 
            
             
@@ -613,7 +611,6 @@ namespace TRIAL.WELLATRA.OrderPurchase
         //**地域部門
         private void funRegDptChanges()
         {
-            DataTable dt;//取得資料
             SqlParameter[] prms = null; //sp的參數集合
             clsSetStoredParameter clsSet = new clsSetStoredParameter();
             //更改Table"wrkOrderBook_input"中的region地域和部門
@@ -627,7 +624,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
                 , "@PurchaserCD", "@PurchaserName", "@EOSClassification", "@AppointmentCorrespond", "@TimesCorrespond"
                 , "@RegionCD", "@NumberOfTimes", "@GroupCD", "@DepartmentCD");
             //設定Stored到
-            dt = getRunStoredTable("sp_OrderSchedulesUpdateRegAndDep", prms, "OrdSchedsPurchRegDpt");
+            getRunStoredTable("sp_OrderSchedulesUpdateRegAndDep", prms, "OrdSchedsPurchRegDpt");
 
 
         }
@@ -637,7 +634,6 @@ namespace TRIAL.WELLATRA.OrderPurchase
         //**價格表==**存換時
         private void funPriListChanges()
         {
-            DataTable dt;//取得資料
             SqlParameter[] prms = null; //sp的參數集合
             clsSetStoredParameter clsSet = new clsSetStoredParameter();
             //"変更のを取得しますのである"⇒**YES***價格表の再UPD***
@@ -649,7 +645,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
                 , "@PurchaserCD", "@PurchaserName", "@EOSClassification", "@AppointmentCorrespond", "@TimesCorrespond"
                 , "@Catalogue", "@PriceList", "@NumberOfTimes");
             //設定Stored到
-            dt = getRunStoredTable("sp_OrderSchedulesUpdatePriceList", prms, "OrdSchedsPurchPriList");
+            getRunStoredTable("sp_OrderSchedulesUpdatePriceList", prms, "OrdSchedsPurchPriList");
 
         }
         #endregion
@@ -658,7 +654,6 @@ namespace TRIAL.WELLATRA.OrderPurchase
         //**價格表部門
         private void funPriDepChanges()
         {
-            DataTable dt;//取得資料
             SqlParameter[] prms = null; //sp的參數集合
             clsSetStoredParameter clsSet = new clsSetStoredParameter();
 
@@ -670,7 +665,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
                     , "@PurchaserCD", "@PurchaserName", "@EOSClassification", "@AppointmentCorrespond", "@TimesCorrespond"
                     , "@Catalogue", "@PriceList", "@GroupCD", "@DepartmentCD", "@NumberOfTimes");
             //設定Stored到
-            dt = getRunStoredTable("sp_OrderSchedulesUpdatePriAndDep", prms, "OrdSchedsPurchPriDep");
+            getRunStoredTable("sp_OrderSchedulesUpdatePriAndDep", prms, "OrdSchedsPurchPriDep");
 
         }
         #endregion
@@ -679,7 +674,6 @@ namespace TRIAL.WELLATRA.OrderPurchase
         ///<sumary>配送先 配送都道府縣
         private void funPurchBasChanges()
         {
-            DataTable dt;//取得資料
             SqlParameter[] prms = null; //sp的參數集合
             clsSetStoredParameter clsSet = new clsSetStoredParameter();
 
@@ -690,7 +684,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
                 , Convert.ToInt32(this.labTimesCorrespond.Text.ToString().Trim()), Convert.ToInt32(this.cboNumberOfTimes.Text.ToString().Trim())
                 , "@PurchaserCD", "@PurchaserName", "@EOSClassification", "@AppointmentCorrespond", "@TimesCorrespond", "@NumberOfTimes");
             //設定Stored到
-            dt = getRunStoredTable("sp_OrderSchedulesUpdatePurchaserBas", prms, "OrdSchedsPurchBas");
+            getRunStoredTable("sp_OrderSchedulesUpdatePurchaserBas", prms, "OrdSchedsPurchBas");
 
         }
         #endregion
@@ -699,7 +693,6 @@ namespace TRIAL.WELLATRA.OrderPurchase
         ///<sumary>配送先
         private void funPurchStorChanges()
         {
-            DataTable dt;//取得資料
             SqlParameter[] prms = null; //sp的參數集合
             clsSetStoredParameter clsSet = new clsSetStoredParameter();
 
@@ -711,7 +704,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
                 , Convert.ToInt32(this.cboDeliveryDestinationCD.Text.ToString().Trim())
                 , "@PurchaserCD", "@PurchaserName", "@EOSClassification", "@AppointmentCorrespond", "@TimesCorrespond", "@NumberOfTimes", "@DeliveryDestinationCD");
             //設定Stored到
-            dt = getRunStoredTable("sp_OrderSchedulesUpdatePurchaserStor", prms, "OrdSchedsPurchStor");
+            getRunStoredTable("sp_OrderSchedulesUpdatePurchaserStor", prms, "OrdSchedsPurchStor");
 
 
         }
@@ -721,7 +714,6 @@ namespace TRIAL.WELLATRA.OrderPurchase
         ///採購者部門
         private void funPurchaserDeptChanges()
         {
-            DataTable dt;//取得資料
             SqlParameter[] prms = null; //sp的參數集合
             clsSetStoredParameter clsSet = new clsSetStoredParameter();
             //次員更新採購者別部門表
@@ -732,7 +724,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
                 , "@PurchaserCD", "@PurchaserName", "@EOSClassification", "@AppointmentCorrespond", "@TimesCorrespond"
                 , "@NumberOfTimes", "@DeliveryDestinationCD", "@GroupCD", "@DepartmentCD");
             //設定Stored到
-            dt = getRunStoredTable("sp_OrderSchedulesUpdatePurchaserDept", prms, "OrdSchedsPurchaserDept");
+            getRunStoredTable("sp_OrderSchedulesUpdatePurchaserDept", prms, "OrdSchedsPurchaserDept");
         }
         #endregion
 
@@ -741,7 +733,6 @@ namespace TRIAL.WELLATRA.OrderPurchase
 
         private void funPurchDeptChanges()
         {
-            DataTable dt;//取得資料
             SqlParameter[] prms = null; //sp的參數集合
             clsSetStoredParameter clsSet = new clsSetStoredParameter();
             //次員更新採購者別部門表
@@ -752,7 +743,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
                 , "@PurchaserCD", "@PurchaserName", "@EOSClassification", "@AppointmentCorrespond", "@TimesCorrespond"
                 , "@NumberOfTimes", "@GroupCD", "@DepartmentCD");
             //設定Stored到
-            dt = getRunStoredTable("sp_OrderSchedulesUpdateDept", prms, "OrdSchedsPurchDept");
+            getRunStoredTable("sp_OrderSchedulesUpdateDept", prms, "OrdSchedsPurchDept");
         
         }
         #endregion
@@ -815,14 +806,13 @@ namespace TRIAL.WELLATRA.OrderPurchase
         /// </summary>
         private void funGetMaxNumberOfTimes()
         {
-            DataTable dt;//取得資料
             String strSql ;
 
             strSql = getstrSql(11);
             strSql += " where dbo.wrkOrderBook_Input.PurchaserCD='";
             strSql += cboPurchaserCD.Text.ToString().Trim().Replace("'", "''");
             strSql += "'";
-            dt = getDataTable(strSql, "OrderScheduleNumberOfTimes");
+            getDataTable(strSql, "OrderScheduleNumberOfTimes");
         }
         #endregion
 

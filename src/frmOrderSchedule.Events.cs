@@ -143,9 +143,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
 			}
 			else
 			{
-				DialogResult result;
-				result = MessageBox.Show("中止します、よろしいですか？", "発注スケジュール", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
-				if (result == DialogResult.Yes)
+				if (MessageBox.Show("中止します、よろしいですか？", "発注スケジュール", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
 				{
 					frmOrderScheduleIni();
 				}
@@ -251,9 +249,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
 						if (labAppointmentCorrespond.Text.ToString() == "1") chkAppointmentCorrespond.Checked = true;
 						else chkAppointmentCorrespond.Checked = false;
 						funPurchaserCDChanges();
-						string strSelect = string.Empty;
-						strSelect = getstrSql(15);
-						ScheduleTable = getDataTable(strSelect, "OldSchedule");
+						ScheduleTable = getDataTable(getstrSql(15), "OldSchedule");
 						lstLoginType.Enabled = true;
 						lstLoginType.SelectedIndex = 0;
 					}
@@ -445,18 +441,17 @@ namespace TRIAL.WELLATRA.OrderPurchase
 		{
 			try
 			{
-				DataTable dt;
 				SqlParameter[] arrSqlParameter;
 				clsSetStoredParameter ps = new clsSetStoredParameter();
 				//時間数データベース登録
 				arrSqlParameter = ps.setSqlParameter(Convert.ToInt32(cboNumberOfTimes.Text.ToString().Trim()), "@NumberOfTimes");
-				dt = this.getRunStoredTable("sp_OrderSchedulesUpdateNumberOfTimes", arrSqlParameter, "OrdSchedsNumberOfTimes");
+				this.getRunStoredTable("sp_OrderSchedulesUpdateNumberOfTimes", arrSqlParameter, "OrdSchedsNumberOfTimes");
 				funOrderSelect();
 				fpspreadformat();
 				//納品スケジュール時間登録
 				arrSqlParameter = ps.setSqlParameter(Convert.ToInt32(cboPurchaserCD.Text.ToString().Trim()),
 								cboNumberOfTimes.Text.ToString().Trim(), "@PurchaserCD", "@ScheduleTimes");
-				dt = this.getRunStoredTable("sp_SetOrderSchedulesTimes", arrSqlParameter, "OrdSchedsNumberOfTimes");
+				this.getRunStoredTable("sp_SetOrderSchedulesTimes", arrSqlParameter, "OrdSchedsNumberOfTimes");
 				funSetTime();
 			}
 			catch (Exception ex)
@@ -477,18 +472,17 @@ namespace TRIAL.WELLATRA.OrderPurchase
 				// Leaving the box empty is treated as one delivery a day, and any failure also
 				// resets the count to 1.
 				if (cboNumberOfTimes.Text == string.Empty) cboNumberOfTimes.Text = "1";
-				DataTable dt;
 				SqlParameter[] arrSqlParameter;
 				clsSetStoredParameter ps = new clsSetStoredParameter();
 				//時間数データベース登録
 				arrSqlParameter = ps.setSqlParameter(Convert.ToInt32(cboNumberOfTimes.Text.ToString().Trim()), "@NumberOfTimes");
-				dt = this.getRunStoredTable("sp_OrderSchedulesUpdateNumberOfTimes", arrSqlParameter, "OrdSchedsNumberOfTimes");
+				this.getRunStoredTable("sp_OrderSchedulesUpdateNumberOfTimes", arrSqlParameter, "OrdSchedsNumberOfTimes");
 				funOrderSelect();
 				fpspreadformat();
 				//納品スケジュール時間登録
 				arrSqlParameter = ps.setSqlParameter(Convert.ToInt32(cboPurchaserCD.Text.ToString().Trim()),
 								cboNumberOfTimes.Text.ToString().Trim(), "@PurchaserCD", "@ScheduleTimes");
-				dt = this.getRunStoredTable("sp_SetOrderSchedulesTimes", arrSqlParameter, "OrdSchedsNumberOfTimes");
+				this.getRunStoredTable("sp_SetOrderSchedulesTimes", arrSqlParameter, "OrdSchedsNumberOfTimes");
 				funSetTime();
 			}
 			catch (Exception ex)
@@ -557,9 +551,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
 				//データを全部ごデータベースの中に入ります
 				funsetFpScheduleData();
 				fpspreadformat();
-				DialogResult result;
-				result = MessageBox.Show(strLoginMessage, "発注スケジュール", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
-				if (result == DialogResult.Yes)
+				if (MessageBox.Show(strLoginMessage, "発注スケジュール", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
 				{
 					WriteLog(false, "登録開始", "");
 					//空のデータを削除する

@@ -27,7 +27,6 @@ namespace TRIAL.WELLATRA.OrderPurchase
 			string strDepCD = string.Empty;
 			string strDeliveryDestination = string.Empty;
 			string strPurchaserCD = string.Empty;
-			DataTable dt;
 			SqlParameter[] param;
 
 			clsSetStoredParameter storedParameter = new clsSetStoredParameter();
@@ -152,8 +151,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
 			                                         );
 
 
-			dt = getRunStoredTable("sp_getOrderSchedulesData",param,"SetOrderSchedulesData");
-			return dt;
+			return getRunStoredTable("sp_getOrderSchedulesData",param,"SetOrderSchedulesData");
 		}
 		
 		/// <summary>
@@ -197,7 +195,6 @@ namespace TRIAL.WELLATRA.OrderPurchase
 			string strDeliveryDestination = string.Empty;
 			string strDelivery = string.Empty;
 			string strPurchaserCD = string.Empty;
-			DataTable dt;
 			SqlParameter[] param;
 
 			clsSetStoredParameter storedParameter = new clsSetStoredParameter();
@@ -345,7 +342,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
 					
 					// Each cell is written by its own call, so a failure part way through leaves
 					// the earlier cells already saved.
-					dt = getRunStoredTable("sp_SetOrderSchedulesData", param, "SetSchedulesData");
+					getRunStoredTable("sp_SetOrderSchedulesData", param, "SetSchedulesData");
 				}
 			}
 		}
@@ -417,7 +414,6 @@ namespace TRIAL.WELLATRA.OrderPurchase
 
 		private void funSetWorkWeekday()
 		{
-			DataTable dt;
 			SqlParameter[] param;
 
 			clsSetStoredParameter storedParameter = new clsSetStoredParameter();
@@ -425,7 +421,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
 			                                         "@Schedulelevel"
 			                                         );
 
-			dt = getRunStoredTable("sp_SetWorkNohinWeekday", param, "OrdSchedsPurchUpdateTimes");
+			getRunStoredTable("sp_SetWorkNohinWeekday", param, "OrdSchedsPurchUpdateTimes");
 		}
 		#endregion
 

@@ -19,10 +19,8 @@ namespace TRIAL.WELLATRA.OrderPurchase
             int i,j,k;
             string strBefore = string.Empty;
             string strAfter = string.Empty;
-            string strSqlSchedule = "";
-            strSqlSchedule = this.getstrSql(15);
-            string strSqlWriteLog = "";
-            strSqlWriteLog = this.getstrSql(16);
+            string strSqlSchedule = this.getstrSql(15);
+            string strSqlWriteLog = this.getstrSql(16);
             string LoginID = PubSection.Instance.UserID.ToString();
             string strWhereDel = "";
             string strWhereUpd = "";
@@ -52,8 +50,6 @@ namespace TRIAL.WELLATRA.OrderPurchase
 
             DataTable dtbSchedule = getDataTable(strSqlSchedule, "CurrentSchedule");
 
-            int intRows =dtbSchedule.Rows.Count;
-            int intSchLockRowCnt = ScheduleTable.Rows.Count;
             int intColumns = dtbSchedule.Columns.Count;
             DataRow[] drr = ScheduleTable.Select("Schedulelevel=0 and DeliveryDestinationCD=0");
             DataRow[] drb;
@@ -567,7 +563,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
 							txtGetLetterTime.Text.ToString().Trim(),
 							"@Times",
 							"@GetLetterTime");
-						DataTable dtbOSU=getRunStoredTable("sp_OrderSchedulesUpdateTimes",parStr,"OrdSchedsUpdateTimes");
+						getRunStoredTable("sp_OrderSchedulesUpdateTimes",parStr,"OrdSchedsUpdateTimes");
 						txtTime.Text = txtGetLetterTime.Text.ToString().Trim();
 						e.Handled = false;
 						funSetTime();
