@@ -51,55 +51,55 @@ namespace TRIAL.WELLATRA.OrderPurchase
             DataTable dtbSchedule = getDataTable(strSqlSchedule, "CurrentSchedule");
 
             int intColumns = dtbSchedule.Columns.Count;
-            DataRow[] drr = ScheduleTable.Select("Schedulelevel=0 and DeliveryDestinationCD=0");
-            DataRow[] drb;
+            DataRow[] drBefore = ScheduleTable.Select("Schedulelevel=0 and DeliveryDestinationCD=0");
+            DataRow[] drAfter;
             
            
             
-            if (drr.Length != 0)
+            if (drBefore.Length != 0)
             {
-                drb = dtbSchedule.Select("Schedulelevel=0 and DeliveryDestinationCD=0");
-                if (drb.Length == 0)
+                drAfter = dtbSchedule.Select("Schedulelevel=0 and DeliveryDestinationCD=0");
+                if (drAfter.Length == 0)
                     strWhereDel = strWhereDel + strSchedule_0;
                 else
                 {
-                    if (drr.Length == drb.Length)
+                    if (drBefore.Length == drAfter.Length)
                     {
-                        for (i = 0; i < drr.Length; i++)
+                        for (i = 0; i < drBefore.Length; i++)
                         {
                             for (j = 11; j < intColumns; j++)
                             {
-                                strBefore = drr[i][j].ToString().Trim() == ""
+                                strBefore = drBefore[i][j].ToString().Trim() == ""
                                     ? "False"
-                                    : drr[i][j].ToString().Trim();
-                                strAfter = drb[i][j].ToString().Trim() == ""
+                                    : drBefore[i][j].ToString().Trim();
+                                strAfter = drAfter[i][j].ToString().Trim() == ""
                                     ? "False"
-                                    : drb[i][j].ToString().Trim();
+                                    : drAfter[i][j].ToString().Trim();
                                 if (strBefore != strAfter)
                                     break;
                             }
                             if (j < intColumns)
                                 break;
                         }
-                        if (i < drr.Length)
+                        if (i < drBefore.Length)
                             strWhereUpd = strWhereUpd + strSchedule_0;
 
                     }
                     else
                         strWhereUpd = strWhereUpd + strSchedule_0;
 
-                    foreach (DataRow dr in drb)
+                    foreach (DataRow dr in drAfter)
                         dtbSchedule.Rows.Remove(dr);
                 }
             }
-            DataRow[] drr_1 = ScheduleTable.Select("Schedulelevel=1");
-            DataRow[] drb_1;
+            DataRow[] drBefore_1 = ScheduleTable.Select("Schedulelevel=1");
+            DataRow[] drAfter_1;
             string strSqlCo;
             DataTable dtbCo;
-            if (drr_1.Length != 0)
+            if (drBefore_1.Length != 0)
             {
-                drb_1 = dtbSchedule.Select("Schedulelevel=1");
-                if (drb_1.Length == 0)
+                drAfter_1 = dtbSchedule.Select("Schedulelevel=1");
+                if (drAfter_1.Length == 0)
                     strWhereDel = strWhereDel + strSchedule_1;
                 else 
                 {
@@ -109,53 +109,53 @@ namespace TRIAL.WELLATRA.OrderPurchase
                     dtbCo = getDataTable(strSqlCo, "County");
                     for (i = 0; i < dtbCo.Rows.Count; i++)
                     {
-                        drr_1 = ScheduleTable.Select("Schedulelevel=1 AND RegionLayer_1=" + dtbCo.Rows[i][0].ToString());
-                        drb_1 = dtbSchedule.Select("Schedulelevel=1 AND RegionLayer_1=" + dtbCo.Rows[i][0].ToString());
+                        drBefore_1 = ScheduleTable.Select("Schedulelevel=1 AND RegionLayer_1=" + dtbCo.Rows[i][0].ToString());
+                        drAfter_1 = dtbSchedule.Select("Schedulelevel=1 AND RegionLayer_1=" + dtbCo.Rows[i][0].ToString());
 
-                        if (drb_1.Length == 0)
+                        if (drAfter_1.Length == 0)
                             strWhereDel = strWhereDel + strSchedule_1.Replace("@colevel_1", dtbCo.Rows[i][0].ToString());
                         else
                         {
-                            if (drr_1.Length == drb_1.Length)
+                            if (drBefore_1.Length == drAfter_1.Length)
                             {
-                                for (j = 0; j < drr_1.Length; j++)
+                                for (j = 0; j < drBefore_1.Length; j++)
                                 {
                                     for (k = 11; k < intColumns; k++)
                                     {
-                                        strBefore = drr_1[j][k].ToString().Trim() == ""
+                                        strBefore = drBefore_1[j][k].ToString().Trim() == ""
                                             ? "False"
-                                            : drr_1[j][k].ToString().Trim();
-                                        strAfter = drb_1[j][k].ToString().Trim() == ""
+                                            : drBefore_1[j][k].ToString().Trim();
+                                        strAfter = drAfter_1[j][k].ToString().Trim() == ""
                                             ? "False"
-                                            : drb_1[j][k].ToString().Trim();
+                                            : drAfter_1[j][k].ToString().Trim();
                                         if (strBefore != strAfter)
                                             break;
                                     }
                                     if (k < intColumns)
                                         break;
                                 }
-                                if (j < drr_1.Length)
+                                if (j < drBefore_1.Length)
                                     strWhereUpd = strWhereUpd + strSchedule_1.Replace("@colevel_1", dtbCo.Rows[i][0].ToString());
                             }
                             else
                                 strWhereUpd = strWhereUpd + strSchedule_1.Replace("@colevel_1", dtbCo.Rows[i][0].ToString());
-                            foreach (DataRow dr in drb_1)
+                            foreach (DataRow dr in drAfter_1)
                                 dtbSchedule.Rows.Remove(dr);
                         }
                     }
                     
                 }
             }
-            DataRow[] drr_4 = ScheduleTable.Select("Schedulelevel=4");
-            DataRow[] drb_4;
+            DataRow[] drBefore_4 = ScheduleTable.Select("Schedulelevel=4");
+            DataRow[] drAfter_4;
             string strSqlProd;
             DataTable dtbProd;
 
-            if (drr_4.Length != 0)
+            if (drBefore_4.Length != 0)
             {
-                drb_4 = dtbSchedule.Select("Schedulelevel=4");
+                drAfter_4 = dtbSchedule.Select("Schedulelevel=4");
                 
-                if (drb_4.Length == 0)
+                if (drAfter_4.Length == 0)
                     strWhereDel = strWhereDel + strSchedule_4;
                 else 
                 {
@@ -165,35 +165,35 @@ namespace TRIAL.WELLATRA.OrderPurchase
                     dtbProd = getDataTable(strSqlProd, "Product");
                     for (i = 0; i < dtbProd.Rows.Count; i++)
                     {
-                        drr_4 = ScheduleTable.Select("Schedulelevel=4 AND ProcductLayer_1=" + dtbProd.Rows[i][0].ToString() + " AND ProcductLayer_2=" + dtbProd.Rows[i][1].ToString());
-                        drb_4 = dtbSchedule.Select("Schedulelevel=4 AND ProcductLayer_1=" + dtbProd.Rows[i][0].ToString() + "AND ProcductLayer_2=" + dtbProd.Rows[i][1].ToString());
+                        drBefore_4 = ScheduleTable.Select("Schedulelevel=4 AND ProcductLayer_1=" + dtbProd.Rows[i][0].ToString() + " AND ProcductLayer_2=" + dtbProd.Rows[i][1].ToString());
+                        drAfter_4 = dtbSchedule.Select("Schedulelevel=4 AND ProcductLayer_1=" + dtbProd.Rows[i][0].ToString() + "AND ProcductLayer_2=" + dtbProd.Rows[i][1].ToString());
 
-                        if (drb_4.Length == 0)
+                        if (drAfter_4.Length == 0)
                         {
                             strWhereDel = strWhereDel + strSchedule_4.Replace("@prodlevel_1" ,  dtbProd.Rows[i][0].ToString());
                             strWhereDel = strWhereDel.Replace("@prodlevel_2" ,  dtbProd.Rows[i][1].ToString());
                         }
                         else
                         {
-                            if (drr_4.Length == drb_4.Length)
+                            if (drBefore_4.Length == drAfter_4.Length)
                             {
-                                for (j = 0; j < drr_4.Length; j++)
+                                for (j = 0; j < drBefore_4.Length; j++)
                                 {
                                     for (k = 11; k < intColumns; k++)
                                     {
-                                        strBefore = drr_4[j][k].ToString().Trim() == ""
+                                        strBefore = drBefore_4[j][k].ToString().Trim() == ""
                                             ? "False"
-                                            : drr_4[j][k].ToString().Trim();
-                                        strAfter = drb_4[j][k].ToString().Trim() == ""
+                                            : drBefore_4[j][k].ToString().Trim();
+                                        strAfter = drAfter_4[j][k].ToString().Trim() == ""
                                             ? "False"
-                                            : drb_4[j][k].ToString().Trim();
+                                            : drAfter_4[j][k].ToString().Trim();
                                         if (strBefore != strAfter)
                                             break;
                                     }
                                     if (k < intColumns)
                                         break;
                                 }
-                                if (j < drr_4.Length)
+                                if (j < drBefore_4.Length)
                                 {
                                     strWhereUpd = strWhereUpd + strSchedule_4.Replace("@prodlevel_1", dtbProd.Rows[i][0].ToString());
                                     strWhereUpd = strWhereUpd.Replace("@prodlevel_2", dtbProd.Rows[i][1].ToString());
@@ -204,21 +204,21 @@ namespace TRIAL.WELLATRA.OrderPurchase
                                 strWhereUpd = strWhereUpd + strSchedule_4.Replace("@prodlevel_1", dtbProd.Rows[i][0].ToString());
                                 strWhereUpd = strWhereUpd.Replace("@prodlevel_2", dtbProd.Rows[i][1].ToString());
                             }
-                            foreach (DataRow dr in drb_4)
+                            foreach (DataRow dr in drAfter_4)
                                 dtbSchedule.Rows.Remove(dr);
 
                         }
                     }
                 }
             }
-            DataRow[] drr_5 = ScheduleTable.Select("Schedulelevel=5");
-            DataRow[] drb_5;
+            DataRow[] drBefore_5 = ScheduleTable.Select("Schedulelevel=5");
+            DataRow[] drAfter_5;
             string strSqlCoProd;
             DataTable dtbCoProd;
-            if (drr_5.Length != 0)
+            if (drBefore_5.Length != 0)
             {
-                drb_5 = dtbSchedule.Select("Schedulelevel=5");
-                if (drb_5.Length == 0)
+                drAfter_5 = dtbSchedule.Select("Schedulelevel=5");
+                if (drAfter_5.Length == 0)
                     strWhereDel = strWhereDel + strSchedule_5;
                 else
                 {
@@ -229,41 +229,41 @@ namespace TRIAL.WELLATRA.OrderPurchase
                     dtbCoProd = getDataTable(strSqlCoProd, "CoProd");
                     for (i = 0; i < dtbCoProd.Rows.Count; i++)
                     {
-                         drr_5 = ScheduleTable.Select("Schedulelevel=5 AND RegionLayer_1="
+                         drBefore_5 = ScheduleTable.Select("Schedulelevel=5 AND RegionLayer_1="
                             + dtbCoProd.Rows[i][0].ToString() + " AND ProcductLayer_1="
                             + dtbCoProd.Rows[i][1].ToString() + " AND ProcductLayer_2="
                             + dtbCoProd.Rows[i][2].ToString());
-                        drb_5 = dtbSchedule.Select("Schedulelevel=5 AND RegionLayer_1="
+                        drAfter_5 = dtbSchedule.Select("Schedulelevel=5 AND RegionLayer_1="
                             + dtbCoProd.Rows[i][0].ToString() + " AND ProcductLayer_1="
                             + dtbCoProd.Rows[i][1].ToString() + " AND ProcductLayer_2="
                             + dtbCoProd.Rows[i][2].ToString());
                         
                         
-                        if (drb_5.Length == 0)
+                        if (drAfter_5.Length == 0)
                         {
                             strWhereDel = strWhereDel + strSchedule_5.Replace("@colevel_1", dtbCoProd.Rows[i][0].ToString());
                             strWhereDel = strWhereDel.Replace("@prodlevel_1", dtbCoProd.Rows[i][1].ToString());
                             strWhereDel = strWhereDel.Replace("@prodlevel_2", dtbCoProd.Rows[i][2].ToString());
                         }
-                        else if (drr_5.Length == drb_5.Length)
+                        else if (drBefore_5.Length == drAfter_5.Length)
                         {
-                            for (j = 0; j < drr_5.Length; j++)
+                            for (j = 0; j < drBefore_5.Length; j++)
                             {
                                 for (k = 11; k < intColumns; k++)
                                 {
-                                    strBefore = drr_5[j][k].ToString().Trim() == ""
+                                    strBefore = drBefore_5[j][k].ToString().Trim() == ""
                                         ? "False"
-                                        : drr_5[j][k].ToString().Trim();
-                                    strAfter = drb_5[j][k].ToString().Trim() == ""
+                                        : drBefore_5[j][k].ToString().Trim();
+                                    strAfter = drAfter_5[j][k].ToString().Trim() == ""
                                         ? "False"
-                                        : drb_5[j][k].ToString().Trim();
+                                        : drAfter_5[j][k].ToString().Trim();
                                     if (strBefore != strAfter)
                                         break;
                                 }
                                 if (k < intColumns)
                                     break;
                             }
-                            if (j < drr_5.Length)
+                            if (j < drBefore_5.Length)
                             {
                                 strWhereUpd = strWhereUpd + strSchedule_5.Replace("@colevel_1", dtbCoProd.Rows[i][0].ToString());
                                 strWhereUpd = strWhereUpd.Replace("@prodlevel_1", dtbCoProd.Rows[i][1].ToString());
@@ -279,12 +279,12 @@ namespace TRIAL.WELLATRA.OrderPurchase
                     }
                 }
             }
-            DataRow[] drr_8 = ScheduleTable.Select("Schedulelevel=8");
-            DataRow[] drb_8;
-            if (drr_8.Length != 0)
+            DataRow[] drBefore_8 = ScheduleTable.Select("Schedulelevel=8");
+            DataRow[] drAfter_8;
+            if (drBefore_8.Length != 0)
             {
-                drb_8 = dtbSchedule.Select("Schedulelevel=8");
-                if (drb_8.Length == 0)
+                drAfter_8 = dtbSchedule.Select("Schedulelevel=8");
+                if (drAfter_8.Length == 0)
                     strWhereDel = strWhereDel + strSchedule_8;
                 else
                 {
@@ -295,51 +295,51 @@ namespace TRIAL.WELLATRA.OrderPurchase
 
                     for (i = 0; i < dtbLoc.Rows.Count; i++)
                     {
-                       drr_8 = ScheduleTable.Select("Schedulelevel=8 AND DeliveryDestinationCD=" + dtbLoc.Rows[i][0].ToString());
-                       drb_8 = dtbSchedule.Select("Schedulelevel=8 AND DeliveryDestinationCD=" + dtbLoc.Rows[i][0].ToString());
+                       drBefore_8 = ScheduleTable.Select("Schedulelevel=8 AND DeliveryDestinationCD=" + dtbLoc.Rows[i][0].ToString());
+                       drAfter_8 = dtbSchedule.Select("Schedulelevel=8 AND DeliveryDestinationCD=" + dtbLoc.Rows[i][0].ToString());
 
-                       if (drb_8.Length == 0)
+                       if (drAfter_8.Length == 0)
                            strWhereDel = strWhereDel + strSchedule_8.Replace("@location", dtbLoc.Rows[i][0].ToString());
                        else
                         {
-                            if (drr_8.Length == drb_8.Length)
+                            if (drBefore_8.Length == drAfter_8.Length)
                             {
-                                for (j = 0; j < drr_8.Length; j++)
+                                for (j = 0; j < drBefore_8.Length; j++)
                                 {
                                     for (k = 11; k < intColumns; k++)
                                     {
-                                        strBefore = drr_8[j][k].ToString().Trim() == ""
+                                        strBefore = drBefore_8[j][k].ToString().Trim() == ""
                                             ? "False"
-                                            : drr_8[j][k].ToString().Trim();
-                                        strAfter = drb_8[j][k].ToString().Trim() == ""
+                                            : drBefore_8[j][k].ToString().Trim();
+                                        strAfter = drAfter_8[j][k].ToString().Trim() == ""
                                             ? "False"
-                                            : drb_8[j][k].ToString().Trim();
+                                            : drAfter_8[j][k].ToString().Trim();
                                         if (strBefore != strAfter)
                                             break;
                                     }
                                     if (k < intColumns)
                                         break;
                                 }
-                                if (j < drr_8.Length)
+                                if (j < drBefore_8.Length)
                                     strWhereUpd = strWhereUpd + strSchedule_8.Replace("@location", dtbLoc.Rows[i][0].ToString());
                             }
                             else
                                 strWhereUpd = strWhereUpd + strSchedule_8.Replace("@location", dtbLoc.Rows[i][0].ToString());
 
-                            foreach (DataRow dr in drb_8)
+                            foreach (DataRow dr in drAfter_8)
                                 dtbSchedule.Rows.Remove(dr);
                         }
                     }
                 }
             }
-            DataRow[] drr_9 = ScheduleTable.Select("Schedulelevel=9");
-            DataRow[] drb_9;
+            DataRow[] drBefore_9 = ScheduleTable.Select("Schedulelevel=9");
+            DataRow[] drAfter_9;
             string strSqlLocProd;
             DataTable dtbLocProd;
-            if (drr_9.Length != 0)
+            if (drBefore_9.Length != 0)
             {
-                drb_9 = dtbSchedule.Select("Schedulelevel=9");
-                if (drb_9.Length == 0)
+                drAfter_9 = dtbSchedule.Select("Schedulelevel=9");
+                if (drAfter_9.Length == 0)
                     strWhereDel = strWhereDel + strSchedule_9;
                 else
                 {
@@ -350,40 +350,40 @@ namespace TRIAL.WELLATRA.OrderPurchase
                     dtbLocProd = getDataTable(strSqlLocProd, "LocProd");
                     for (i = 0; i < dtbLocProd.Rows.Count; i++)
                     {
-                        drr_9 = ScheduleTable.Select("Schedulelevel=9 AND DeliveryDestinationCD="
+                        drBefore_9 = ScheduleTable.Select("Schedulelevel=9 AND DeliveryDestinationCD="
                             + dtbLocProd.Rows[i][0].ToString() + " AND ProcductLayer_1="
                             + dtbLocProd.Rows[i][1].ToString() + " AND ProcductLayer_2="
                             + dtbLocProd.Rows[i][2].ToString());
-                        drb_9 = dtbSchedule.Select("Schedulelevel=9 AND DeliveryDestinationCD="
+                        drAfter_9 = dtbSchedule.Select("Schedulelevel=9 AND DeliveryDestinationCD="
                             + dtbLocProd.Rows[i][0].ToString() + " AND ProcductLayer_1="
                             + dtbLocProd.Rows[i][1].ToString() + " AND ProcductLayer_2="
                             + dtbLocProd.Rows[i][2].ToString());
 
-                        if (drb_9.Length == 0)
+                        if (drAfter_9.Length == 0)
                         {
                             strWhereDel = strWhereDel + strSchedule_9.Replace("@location" , dtbLocProd.Rows[i][0].ToString());
                             strWhereDel = strWhereDel.Replace("@prodlevel_1" ,  dtbLocProd.Rows[i][1].ToString());
                             strWhereDel = strWhereDel.Replace("@prodlevel_2" ,  dtbLocProd.Rows[i][2].ToString());
                         }
-                        else if (drr_9.Length == drb_9.Length)
+                        else if (drBefore_9.Length == drAfter_9.Length)
                         {
-                            for (j = 0; j < drr_9.Length; j++)
+                            for (j = 0; j < drBefore_9.Length; j++)
                             {
                                 for (k = 11; k < intColumns; k++)
                                 {
-                                    strBefore = drr_9[j][k].ToString().Trim() == ""
+                                    strBefore = drBefore_9[j][k].ToString().Trim() == ""
                                         ? "False"
-                                        : drr_9[j][k].ToString().Trim();
-                                    strAfter = drb_9[j][k].ToString().Trim() == ""
+                                        : drBefore_9[j][k].ToString().Trim();
+                                    strAfter = drAfter_9[j][k].ToString().Trim() == ""
                                         ? "False"
-                                        : drb_9[j][k].ToString().Trim();
+                                        : drAfter_9[j][k].ToString().Trim();
                                     if (strBefore != strAfter)
                                         break;
                                 }
                                 if (k < intColumns)
                                     break;
                             }
-                            if (j < drr_9.Length)
+                            if (j < drBefore_9.Length)
                             {
                                 strWhereUpd = strWhereUpd + strSchedule_9.Replace("@location", dtbLocProd.Rows[i][0].ToString());
                                 strWhereUpd = strWhereUpd.Replace("@prodlevel_1", dtbLocProd.Rows[i][1].ToString());
