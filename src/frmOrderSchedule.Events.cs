@@ -540,7 +540,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
 			try
 			{
 				SqlParameter[] arrSqlParameter;
-				SqlParameter[] arrSqlParameter2 = new SqlParameter[0] ;
+				SqlParameter[] arrNoParameter = new SqlParameter[0] ;
 				clsSetStoredParameter ps = new clsSetStoredParameter();
 				if (cboPurchaserCD.Text.ToString().Trim() == "")
 				{
@@ -573,7 +573,7 @@ namespace TRIAL.WELLATRA.OrderPurchase
 						//アルゴリズム                1.過去の発注スケジュールを削除する
 						arrSqlParameter = ps.setSqlParameter(Convert.ToInt32(cboPurchaserCD.Text.ToString().Trim()), "@PurchaserCD");
 						dby_Order.ExecuteStoredProcedure("sp_OrderSchedulesRegisterDel", arrSqlParameter, TranType.TRANSACTION);
-						dby_Order.ExecuteStoredProcedure("sp_OrderSchedulesRegisterReg", arrSqlParameter2, TranType.TRANSACTION);
+						dby_Order.ExecuteStoredProcedure("sp_OrderSchedulesRegisterReg", arrNoParameter, TranType.TRANSACTION);
 						if (strInsertLog != "")
 							dby_Order.ExecuteSQL(strInsertLog, TranType.TRANSACTION);
 					}
